@@ -13,7 +13,7 @@ namespace HtmlWpfRtf
             else
                 this.key = key;
             if (showtext.Length == 0)
-                this.showtext =  key;
+                this.showtext =  this.key;
             else
                 this.showtext = showtext;
             this.value = value;

@@ -43,7 +43,8 @@ namespace HtmlWpfRtf
         {
             KeinEditor = 0,
             HTML = 1,
-            CSS = 2
+            CSS = 2,
+            ZielWindow = 3
         };
         #endregion
     }

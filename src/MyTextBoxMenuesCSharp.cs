@@ -777,7 +777,7 @@ public partial class MyTextBox : System.Windows.Controls.UserControl, System.Win
 
         if (mn == "mnJavaScript_ajaxStructur")
         {
-            Middleware.InsertJavaScript_ajaxStructur(mainParent, this);
+            Middleware.InsertJavaScript_ajaxStructur(System.Windows.Window.GetWindow(this), this);
             return;
         }
 

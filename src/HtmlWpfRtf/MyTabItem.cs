@@ -36,6 +36,7 @@ namespace HtmlWpfRtf {
 			closableTabHeader.button_close.MouseEnter += new MouseEventHandler(button_close_MouseEnter);
 			closableTabHeader.button_close.MouseLeave += new MouseEventHandler(button_close_MouseLeave);
 			closableTabHeader.button_close.Click += new RoutedEventHandler(button_close_Click);
+			closableTabHeader.label_TabTitle.SizeChanged += new SizeChangedEventHandler(label_TabTitle_SizeChanged);
 		}
 		/// <summary>
 		/// Anzeigename des TabItems

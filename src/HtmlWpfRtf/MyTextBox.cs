@@ -224,7 +224,7 @@ namespace HtmlWpfRtf
       public void setColors(bool mitFormat =true)
       {
          // set brush
-         brushBackground       = new SolidColorBrush(Color.FromArgb(255, SingVar.FontcolordialogBackgroundRed, SingVar.FontcolordialogBackgroundGreen, SingVar.FontcolordialogBackgroundBlue));
+         brushBackground       = new SolidColorBrush(Color.FromArgb(255, (byte)SingVar.FontcolordialogBackgroundRed, (byte)SingVar.FontcolordialogBackgroundGreen, (byte)SingVar.FontcolordialogBackgroundBlue));
          int red               = 255-SingVar.FontcolordialogBackgroundRed;
          int green             = 255-SingVar.FontcolordialogBackgroundGreen;
          int blue              = 255-SingVar.FontcolordialogBackgroundBlue;
@@ -242,7 +242,7 @@ namespace HtmlWpfRtf
          editor.Foreground         = new SolidColorBrush(System.Windows.Media.Color.FromRgb((byte) SingVar.FontcolorRed, (byte)SingVar.FontcolorGreen, (byte)SingVar.FontcolorBlue));
          editor.Background         = brushBackground;
 
-         brushLinenumber           = new SolidColorBrush(Color.FromArgb(255, SingVar.LineNumberColordialogForegroundRed, SingVar.LineNumberColordialogForegroundGreen, SingVar.LineNumberColordialogForegroundBlue));
+         brushLinenumber           = new SolidColorBrush(Color.FromArgb(255, (byte)SingVar.LineNumberColordialogForegroundRed, (byte)SingVar.LineNumberColordialogForegroundGreen, (byte)SingVar.LineNumberColordialogForegroundBlue));
          editorRownr.Background    = brushBackground;
          editorRownr.Foreground    = brushLinenumber;
 
@@ -257,11 +257,11 @@ namespace HtmlWpfRtf
          lDatei.Foreground         = new SolidColorBrush(System.Windows.Media.Color.FromRgb((byte)SingVar.FontcolorRed, (byte)SingVar.FontcolorGreen, (byte)SingVar.FontcolorBlue));
          lDatei.Background         = brushBackground;
  
-         brushHTML                 = new SolidColorBrush(Color.FromArgb(255, SingVar.HtmlColordialogForegroundRed, SingVar.HtmlColordialogForegroundGreen, SingVar.HtmlColordialogForegroundBlue));
-         brushNormalText           = new SolidColorBrush(Color.FromArgb(255, SingVar.NormalTextColordialogForegroundRed, SingVar.NormalTextColordialogForegroundGreen, SingVar.NormalTextColordialogForegroundBlue));
-         brushSpecialChars         = new SolidColorBrush(Color.FromArgb(255, SingVar.SpecialCharactersColordialogForegroundRed, SingVar.SpecialCharactersColordialogForegroundGreen, SingVar.SpecialCharactersColordialogForegroundBlue));
-         brushComment              = new SolidColorBrush(Color.FromArgb(255, SingVar.CommentColordialogForegroundRed, SingVar.CommentColordialogForegroundGreen, SingVar.CommentColordialogForegroundBlue));
-         brushLightBlue            = new SolidColorBrush(Color.FromArgb(255, SingVar.HtmlColordialogForegroundRed, SingVar.HtmlColordialogForegroundGreen, SingVar.HtmlColordialogForegroundBlue)); 
+         brushHTML                 = new SolidColorBrush(Color.FromArgb(255, (byte)SingVar.HtmlColordialogForegroundRed, (byte)SingVar.HtmlColordialogForegroundGreen, (byte)SingVar.HtmlColordialogForegroundBlue));
+         brushNormalText           = new SolidColorBrush(Color.FromArgb(255, (byte)SingVar.NormalTextColordialogForegroundRed, (byte)SingVar.NormalTextColordialogForegroundGreen, (byte)SingVar.NormalTextColordialogForegroundBlue));
+         brushSpecialChars         = new SolidColorBrush(Color.FromArgb(255, (byte)SingVar.SpecialCharactersColordialogForegroundRed, (byte)SingVar.SpecialCharactersColordialogForegroundGreen, (byte)SingVar.SpecialCharactersColordialogForegroundBlue));
+         brushComment              = new SolidColorBrush(Color.FromArgb(255, (byte)SingVar.CommentColordialogForegroundRed, (byte)SingVar.CommentColordialogForegroundGreen, (byte)SingVar.CommentColordialogForegroundBlue));
+         brushLightBlue            = new SolidColorBrush(Color.FromArgb(255, (byte)SingVar.HtmlColordialogForegroundRed, (byte)SingVar.HtmlColordialogForegroundGreen, (byte)SingVar.HtmlColordialogForegroundBlue)); 
 
          if (mitFormat)
          {

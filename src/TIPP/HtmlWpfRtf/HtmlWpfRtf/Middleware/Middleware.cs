@@ -1,4 +1,5 @@
 using HtmlWpfRtf; 
+using HtmlWpfRtf.Common;
 using System;
 using System.Text;
 using System.Linq;
@@ -8,7 +9,7 @@ using System.IO;
 
 namespace HtmlWpfRtf
 {
-	public class Middleware
+	public partial class Middleware
 	{
 		//
 		// PHP

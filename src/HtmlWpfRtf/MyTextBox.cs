@@ -169,6 +169,7 @@ namespace HtmlWpfRtf
 
           flowdoc = new FlowDocument();
           editor.Document = flowdoc;
+          setWordWrap();
 
 
          if (editorTyp != TextBoxTyp.ZielWindow)
@@ -213,6 +214,14 @@ namespace HtmlWpfRtf
 
          setColors(false);
       
+      }
+
+      /// <summary>
+      /// Zeilenumbruch nach SingVar.WordWrap (ohne Umbruch eine breite Seite)
+      /// </summary>
+      public void setWordWrap()
+      {
+         flowdoc.PageWidth = SingVar.WordWrap ? double.NaN : 10000;
       }
 
       public void setFontFamily(FontFamily font)

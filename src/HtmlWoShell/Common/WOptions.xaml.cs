@@ -291,30 +291,17 @@ namespace HtmlWpfRtf.Common
         }
 
         /// <summary>
+        /// Colors of the lightmode and the darkmode (red, green, blue): background, line number, html, text, special characters, comment
+        /// </summary>
+        public static readonly int[] C_LIGHTMODUS = { 255, 255, 255, 255, 128, 0, 5, 0, 127, 0, 0, 0, 255, 64, 64, 0, 127, 0 };
+        public static readonly int[] C_DARKMODUS = { 60, 60, 60, 255, 128, 0, 255, 154, 53, 255, 255, 255, 255, 64, 64, 215, 215, 215 };
+
+        /// <summary>
         /// Settings for the lightmode
         /// </summary>
         private void bnLightmodus_Click( object sender, RoutedEventArgs e )
         {
-            fontcolordialogBackgroundRed = 255;
-            fontcolordialogBackgroundGreen = 255;
-            fontcolordialogBackgroundBlue = 255;
-            lineNumberColordialogForegroundRed = 255;
-            lineNumberColordialogForegroundGreen = 128;
-            lineNumberColordialogForegroundBlue = 0;
-
-            htmlColordialogForegroundRed = 5;
-            htmlColordialogForegroundGreen = 0;
-            htmlColordialogForegroundBlue = 127;
-            normalTextColordialogForegroundRed = 0;
-            normalTextColordialogForegroundGreen = 0;
-            normalTextColordialogForegroundBlue = 0;
-            specialCharactersColordialogForegroundRed = 255;
-            specialCharactersColordialogForegroundGreen = 64;
-            specialCharactersColordialogForegroundBlue = 64;
-            commentColordialogForegroundRed = 0;
-            commentColordialogForegroundGreen = 127;
-            commentColordialogForegroundBlue = 0;
-            setColors();
+            setModus( C_LIGHTMODUS );
         }
 
         /// <summary>
@@ -322,25 +309,33 @@ namespace HtmlWpfRtf.Common
         /// </summary>
         private void bnDarkmodus_Click( object sender, RoutedEventArgs e )
         {
-            fontcolordialogBackgroundRed = 60;
-            fontcolordialogBackgroundGreen = 60;
-            fontcolordialogBackgroundBlue = 60;
-            lineNumberColordialogForegroundRed = 255;
-            lineNumberColordialogForegroundGreen = 128;
-            lineNumberColordialogForegroundBlue = 0;
+            setModus( C_DARKMODUS );
+        }
 
-            htmlColordialogForegroundRed = 255;
-            htmlColordialogForegroundGreen = 154;
-            htmlColordialogForegroundBlue = 53;
-            normalTextColordialogForegroundRed = 255;
-            normalTextColordialogForegroundGreen = 255;
-            normalTextColordialogForegroundBlue = 255;
-            specialCharactersColordialogForegroundRed = 255;
-            specialCharactersColordialogForegroundGreen = 64;
-            specialCharactersColordialogForegroundBlue = 64;
-            commentColordialogForegroundRed = 215;
-            commentColordialogForegroundGreen = 215;
-            commentColordialogForegroundBlue = 215;
+        /// <summary>
+        /// Colors of a mode (C_LIGHTMODUS or C_DARKMODUS) into the dialog
+        /// </summary>
+        private void setModus( int[] modus )
+        {
+            fontcolordialogBackgroundRed = modus[0];
+            fontcolordialogBackgroundGreen = modus[1];
+            fontcolordialogBackgroundBlue = modus[2];
+            lineNumberColordialogForegroundRed = modus[3];
+            lineNumberColordialogForegroundGreen = modus[4];
+            lineNumberColordialogForegroundBlue = modus[5];
+
+            htmlColordialogForegroundRed = modus[6];
+            htmlColordialogForegroundGreen = modus[7];
+            htmlColordialogForegroundBlue = modus[8];
+            normalTextColordialogForegroundRed = modus[9];
+            normalTextColordialogForegroundGreen = modus[10];
+            normalTextColordialogForegroundBlue = modus[11];
+            specialCharactersColordialogForegroundRed = modus[12];
+            specialCharactersColordialogForegroundGreen = modus[13];
+            specialCharactersColordialogForegroundBlue = modus[14];
+            commentColordialogForegroundRed = modus[15];
+            commentColordialogForegroundGreen = modus[16];
+            commentColordialogForegroundBlue = modus[17];
             setColors();
         }
 

@@ -131,7 +131,7 @@ namespace HtmlWpfRtf
             // Datei
             bind(MyCommands.Newfile, newFile);
             bind(MyCommands.Openfile, openFile);
-            bindEditor(MyCommands.Savefile, editor => saveFile(editor));
+            bindEditor(MyCommands.Savefile, saveFile);
             bind(MyCommands.SaveAll, () =>
             {
                 foreach (MyTabItem tab in tabControl.Items)

@@ -367,7 +367,7 @@ namespace HtmlWpfRtf  {
     }  // Method
 
     public static void  InsertForm_HTML5_Kdb( MyTextBox  editor ) {
-      editor.InsertZeile( "<kdb>  </kdb>", 0 );
+      editor.InsertZeile( "<kbd>  </kbd>", 0 );
     }  // Method
 
     public static void  InsertForm_HTML5_Mark( MyTextBox  editor ) {
@@ -496,6 +496,7 @@ namespace HtmlWpfRtf  {
       str.AppendLine(Konst.C_TAB+Konst.C_TAB+Konst.C_TAB+"for (let i=0; i<checkboxes.length; i++) {");
       str.AppendLine(Konst.C_TAB+Konst.C_TAB+Konst.C_TAB+Konst.C_TAB+"if (checkboxes[i].checked) {");
       str.AppendLine(Konst.C_TAB+Konst.C_TAB+Konst.C_TAB+Konst.C_TAB+"  // checkboxes[i].value");
+      str.AppendLine(Konst.C_TAB+Konst.C_TAB+Konst.C_TAB+Konst.C_TAB+"}");
       str.AppendLine(Konst.C_TAB+Konst.C_TAB+Konst.C_TAB+"}");
       editor.InsertZeile( str.ToString() , 0 );
     }  // InsertJavaScript_Accessmulticheckbox

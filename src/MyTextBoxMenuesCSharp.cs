@@ -528,6 +528,12 @@ public partial class MyTextBox : System.Windows.Controls.UserControl, System.Win
             return;
         }
 
+        if (mn == "mnForm_Event_onReset")
+        {
+            Middleware.InsertJavaScript_Event_onReset(this);
+            return;
+        }
+
         if (mn == "mnForm_Event_onSelect")
         {
             Middleware.InsertJavaScript_Event_onSelect(this);
@@ -1047,6 +1053,12 @@ public partial class MyTextBox : System.Windows.Controls.UserControl, System.Win
             return;
         }
 
+        // var value = Math.sin(3);   //     sine (returns the radient)
+        if (mn == "mnJavaScript_Sin")
+        {
+            Middleware.mnJavaScript_Insert(this, "Math.sin(3) // radient");
+            return;
+        }
         // var value = Math.sqrt(2);   //     square root
         if (mn == "mnJavaScript_Sqrt")
         {
@@ -1914,7 +1926,7 @@ public partial class MyTextBox : System.Windows.Controls.UserControl, System.Win
         // numeric
         if (mn == "mnPHP_IsnumericFloat")
         {
-            Middleware.InsertPHP_IsnumericInt(this);
+            Middleware.InsertPHP_IsnumericFloat(this);
             return;
         }
         //Is int
@@ -1963,6 +1975,13 @@ public partial class MyTextBox : System.Windows.Controls.UserControl, System.Win
         if (mn == "mnPHP_Intval")
         {
             Middleware.InsertPHP_IntVal(this);
+            return;
+        }
+
+        // floatval
+        if (mn == "mnPHP_Floatval")
+        {
+            Middleware.InsertPHP_FloatVal(this);
             return;
         }
 
@@ -2750,6 +2769,12 @@ public partial class MyTextBox : System.Windows.Controls.UserControl, System.Win
         }
 
         // Canvas
+        if (mn == "mnHTML5_Canvas_Canvas_Element")
+        {
+            Middleware.HTML5_Canvas_Canvas_Element(this);
+            return;
+        }
+
         if (mn == "mnHTML5_Canvas_GameLoop1")
         {
             Middleware.HTML5_Canvas_GameLoop1(this);
@@ -3123,6 +3148,12 @@ public partial class MyTextBox : System.Windows.Controls.UserControl, System.Win
         if (mn == "mnInsertCSS_Textdecoration_Overline")
         {
             Middleware.InsertCSS_Textdecoration_Overline(this);
+            return;
+        }
+        //Textdecoration_Linethrough
+        if (mn == "mnInsertCSS_Textdecoration_Linethrough")
+        {
+            Middleware.InsertCSS_Textdecoration_Linethrough(this);
             return;
         }
         //Textdecoration_Blinkend
@@ -3523,7 +3554,7 @@ public partial class MyTextBox : System.Windows.Controls.UserControl, System.Win
         // Insert_CSS_Textalign_right
         if (mn == "mnCSS_HAlign_Right")
         {
-            Middleware.InsertCSS_Textalign_center(this);
+            Middleware.InsertCSS_Textalign_right(this);
             return;
         }
 
@@ -3580,7 +3611,7 @@ public partial class MyTextBox : System.Windows.Controls.UserControl, System.Win
         // CSS_Valign_textbottom
         if (mn == "mnCSS_VAlign_Textbottom")
         {
-            Middleware.InsertCSS_Valign_texttop(this);
+            Middleware.InsertCSS_Valign_textbottom(this);
             return;
         }
 
@@ -4027,55 +4058,55 @@ public partial class MyTextBox : System.Windows.Controls.UserControl, System.Win
         // gradient
         if (mn == "mnCSS_HTML5_Lin_Gradient1")
         {
-            Middleware.InsertCSS_HTML5_Gradient(this, "background:linear gradient(to top, green 0%, blue 100%);");
+            Middleware.InsertCSS_HTML5_Gradient(this, "background:linear-gradient(to top, green 0%, blue 100%);");
             return;
         }
 
         if (mn == "mnCSS_HTML5_Lin_Gradient2")
         {
-            Middleware.InsertCSS_HTML5_Gradient(this, "background:linear gradient(to top right, green 0%, blue 100%);");
+            Middleware.InsertCSS_HTML5_Gradient(this, "background:linear-gradient(to top right, green 0%, blue 100%);");
             return;
         }
 
         if (mn == "mnCSS_HTML5_Lin_Gradient3")
         {
-            Middleware.InsertCSS_HTML5_Gradient(this, "background:linear gradient(to right, green 0%, blue 100%);");
+            Middleware.InsertCSS_HTML5_Gradient(this, "background:linear-gradient(to right, green 0%, blue 100%);");
             return;
         }
 
         if (mn == "mnCSS_HTML5_Lin_Gradient4")
         {
-            Middleware.InsertCSS_HTML5_Gradient(this, "background:linear gradient(to bottom right, green 0%, blue 100%);");
+            Middleware.InsertCSS_HTML5_Gradient(this, "background:linear-gradient(to bottom right, green 0%, blue 100%);");
             return;
         }
 
         if (mn == "mnCSS_HTML5_Lin_Gradient5")
         {
-            Middleware.InsertCSS_HTML5_Gradient(this, "background:linear gradient(to bottom, green 0%, blue 100%);");
+            Middleware.InsertCSS_HTML5_Gradient(this, "background:linear-gradient(to bottom, green 0%, blue 100%);");
             return;
         }
 
         if (mn == "mnCSS_HTML5_Lin_Gradient6")
         {
-            Middleware.InsertCSS_HTML5_Gradient(this, "background:linear gradient(to bottom left, green 0%, blue 100%);");
+            Middleware.InsertCSS_HTML5_Gradient(this, "background:linear-gradient(to bottom left, green 0%, blue 100%);");
             return;
         }
 
         if (mn == "mnCSS_HTML5_Lin_Gradient7")
         {
-            Middleware.InsertCSS_HTML5_Gradient(this, "background:linear gradient(to left, green 0%, blue 100%);");
+            Middleware.InsertCSS_HTML5_Gradient(this, "background:linear-gradient(to left, green 0%, blue 100%);");
             return;
         }
 
         if (mn == "mnCSS_HTML5_Lin_Gradient8")
         {
-            Middleware.InsertCSS_HTML5_Gradient(this, "background:linear gradient(to top left, green 0%, blue 100%);");
+            Middleware.InsertCSS_HTML5_Gradient(this, "background:linear-gradient(to top left, green 0%, blue 100%);");
             return;
         }
 
         if (mn == "mnCSS_HTML5_Lin_Gradient9")
         {
-            Middleware.InsertCSS_HTML5_Gradient(this, "background:linear gradient(45deg, green 0%, blue 100%);");
+            Middleware.InsertCSS_HTML5_Gradient(this, "background:linear-gradient(45deg, green 0%, blue 100%);");
             return;
         }
 

@@ -266,6 +266,12 @@ namespace HtmlWpfRtf {
 
         // Ab HTML5 Canvas
         // ---------------
+        public static void HTML5_Canvas_Canvas_Element(MyTextBox editor) {
+            StringBuilder parameter = new StringBuilder();
+            parameter.AppendLine(Konst.C_TAB + "<canvas id=\"myCanvas\" width=\"600\" height=\"300\"></canvas>");
+            editor.InsertZeile(parameter.ToString(), 0);
+        }
+
         public static void HTML5_Canvas_GameLoop1(MyTextBox editor) {
             // Cursor muss vor dem einzufügenden Code stehen - mit keysEvenst, mousEvents
             bool withMouseEvents = Basis.readYesNo("Canvas Element with mouse-Events?", "Insert canvas");
@@ -292,8 +298,6 @@ namespace HtmlWpfRtf {
             parameter.AppendLine(Konst.C_TAB + Konst.C_TAB + "if (canvas.getContext) {");
             parameter.AppendLine(Konst.C_TAB + Konst.C_TAB + Konst.C_TAB + "ctx=canvas.getContext('2d');");
             parameter.AppendLine(Konst.C_TAB + Konst.C_TAB + Konst.C_TAB + "console.log(canvas.width);");
-
-            parameter.AppendLine(Konst.C_TAB + Konst.C_TAB + Konst.C_TAB + "window.addEventListener( 'keypress', onKeypress, false )");
 
             parameter.AppendLine(Konst.C_TAB + Konst.C_TAB + Konst.C_TAB + "// delete with clearInterval(myIntervall);");
             parameter.AppendLine(Konst.C_TAB + Konst.C_TAB + Konst.C_TAB + "myIntervall = setInterval(function() {");

@@ -357,6 +357,13 @@ namespace HtmlWpfRtf  {
       editor.InsertZeile(s.ToString(), 0);
     }
 
+    public static void InsertCSS_Textdecoration_Linethrough(MyTextBox editor) {
+      StringBuilder s = new StringBuilder();
+
+      s.AppendLine(Konst.C_TAB + "text-decoration: line-through;");
+      editor.InsertZeile(s.ToString(), 0);
+    }
+
     public static void InsertCSS_Textdecoration_blink(MyTextBox editor) {
       StringBuilder s = new StringBuilder();
 

@@ -104,7 +104,7 @@ namespace HtmlWpfRtf
                     createMenuItem(MN1, "mnInsertHTML_CSSReferenzExtern", "Insert CSS-reference extern");
                     createMenuItem(MN1, "mnInsertHTML_CSSReferenzLocal", "Insert CSS-reference local");
                     createMenuItem(MN1, "mnInsertCSS_Body", "CSS-basic structure");
-                    createMenuItem(MN1, "mnInsertCSS_xx", "Empty selector");
+                    createMenuItem(MN1, "mnInsertCSS", "Empty selector");
 
                     MN2 = createMenuItem(MN1, "mainCSSBsp", "Complete CSS selectors");
                     createMenuItem(MN2, "mnInsert_CSSBlock_H2", "H2");
@@ -293,7 +293,7 @@ namespace HtmlWpfRtf
                     createMenuItem(MN2, "mnForm_Event_onKeypress", "OnKeypress");
                     createMenuItem(MN2, "mnForm_Event_onKeydown", "OnKeydown");
                     createMenuItem(MN2, "mnForm_Event_onKeypup", "OnKeypup");
-                    createMenuItem(MN2, "mnForm_Event_onSubmit", "OnSubmit");
+                    createMenuItem(MN2, "mnInsertForm_onSubmitEvent", "OnSubmit");
                     createMenuItem(MN2, "mnForm_Event_onReset", "OnReset");
                     createMenuItem(MN2, "mnForm_Event_onSelect", "OnSelect");
                     createMenuItem(MN2, "mnForm_Event_onChange", "OnChange");
@@ -494,7 +494,7 @@ namespace HtmlWpfRtf
                     createMenuItem(MN3, "mnJavaScript_GetUTCHours", "getUTCHours");
                     createMenuItem(MN3, "mnJavaScript_GetUTCMilliseconds", "getUTCMilliseconds");
                     createMenuItem(MN3, "mnJavaScript_GetUTCMinutes", "getUTCMinutes");
-                    createMenuItem(MN3, "mnJavaScript_GgetUTCMonth", "getUTCMonth");
+                    createMenuItem(MN3, "mnJavaScript_GetUTCMonth", "getUTCMonth");
                     createMenuItem(MN3, "mnJavaScript_GetUTCSeconds", "getUTCSeconds");
                     createMenuItem(MN3, "mnJavaScript_GetYear", "getYear");
 
@@ -566,7 +566,7 @@ namespace HtmlWpfRtf
                     createMenuItem(MN2, "mnPHP_If_ElseIf", "If elseif else");
                     createMenuItem(MN2, "mnPHP_Dowhile", "Do...while");
                     createMenuItem(MN2, "mnPHP_While", "While");
-                    createMenuItem(MN2, "mnJavaScript_For_i", "For (i)");
+                    createMenuItem(MN2, "mnPHP_For_i", "For (i)");
                     createMenuItem(MN2, "mnPHP_Foreach", "Foreach");
                     createMenuItem(MN2, "mnPHP_Switch", "Switch");
 
@@ -1043,7 +1043,7 @@ namespace HtmlWpfRtf
                     MN2.Items.Add(new Separator());
                     createMenuItem(MN2, "mnCSS_HTML5_Transform_SkewX", "skewX(1.55°)");
                     createMenuItem(MN2, "mnCSS_HTML5_Transform_SkewY", "skewY(1.55°)");
-                    createMenuItem(MN2, "mnCSS_HTML5_Transform_Skew", "skewX(1.45°, 1.55°)");
+                    createMenuItem(MN2, "mnCSS_HTML5_Transform_SkewXY", "skewX(1.45°, 1.55°)");
                     MN2.Items.Add(new Separator());
 
                     MN2 = createMenuItem(MN1, "mainCSSHTML5_Gradient", "Background-gradient");

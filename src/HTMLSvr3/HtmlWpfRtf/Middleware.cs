@@ -193,6 +193,11 @@ namespace HtmlWpfRtf
             editor.InsertText("onselect=\"myOnSelect()\"");
         }  // InsertJavaScript_Event_onSelect
 
+        public static void InsertJavaScript_Event_onReset(MyTextBox editor)
+        {
+            editor.InsertText("onreset=\"myOnReset()\"");
+        }  // InsertJavaScript_Event_onReset
+
         public static void InsertJavaScript_Event_onChange(MyTextBox editor)
         {
             editor.InsertText("onchange=\"myOnChange()\"");
@@ -407,7 +412,7 @@ namespace HtmlWpfRtf
         public static void mnJavaScript_lastIndexOf(MyTextBox editor)
         {
             StringBuilder item = new StringBuilder();
-            item.AppendLine(".lastIndexOf(\"\\);");
+            item.AppendLine(".lastIndexOf(\"abc\");");
             editor.InsertZeile(item.ToString(), 0);
         }  // mnJavaScript_lastIndexOf
 
@@ -447,7 +452,7 @@ namespace HtmlWpfRtf
         public static void mnJavaScript_search(MyTextBox editor)
         {
             StringBuilder item = new StringBuilder();
-            item.AppendLine(".search((\"abc\");  // return the position of abc, -1=not found, regular expression, slower");
+            item.AppendLine(".search(\"abc\");  // return the position of abc, -1=not found, regular expression, slower");
             editor.InsertZeile(item.ToString(), 0);
         }  // mnJavaScript_search
         
@@ -554,7 +559,7 @@ namespace HtmlWpfRtf
         {
             StringBuilder item = new StringBuilder();
             item.AppendLine(Konst.C_TAB + Konst.C_TAB + Konst.C_TAB + Konst.C_TAB + "let feld = new Array(MAX)");
-            item.AppendLine(Konst.C_TAB + Konst.C_TAB + Konst.C_TAB + Konst.C_TAB + "for (let i=0; i<MAX; ii++) {");
+            item.AppendLine(Konst.C_TAB + Konst.C_TAB + Konst.C_TAB + Konst.C_TAB + "for (let i=0; i<MAX; i++) {");
             item.AppendLine(Konst.C_TAB + Konst.C_TAB + Konst.C_TAB + Konst.C_TAB + Konst.C_TAB + "feld[i] = new Array(MAX)");
             item.AppendLine(Konst.C_TAB + Konst.C_TAB + Konst.C_TAB + Konst.C_TAB + "}");
             editor.InsertZeile(item.ToString(), 0);

@@ -255,7 +255,7 @@ namespace HtmlWpfRtf
         static public void InsertCSS_BlockTR(MyTextBox editor)
         {
             System.Text.StringBuilder b = new System.Text.StringBuilder();
-            b.AppendLine("th {");
+            b.AppendLine("tr {");
             b.AppendLine(Konst.C_TAB + "color1: #FF00FF;");
             b.AppendLine("}");
             editor.InsertZeile(b.ToString(), 0);

@@ -51,6 +51,12 @@ namespace HtmlWpfRtf
             sb.AppendLine(Konst.C_TAB + "$zahl = intval ( $str_zahl );");
             editor.InsertZeile(sb.ToString(), 0);
         }
+        public static void InsertPHP_FloatVal(MyTextBox editor)
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.AppendLine(Konst.C_TAB + "$zahl = floatval ( $str_zahl );");
+            editor.InsertZeile(sb.ToString(), 0);
+        }
 		//
 		//   Arrays for PHP
 		//

@@ -165,7 +165,9 @@ namespace HtmlWpfRtf {
                 if (line.StartsWith("}")) {
                     countKlammer--;
                     sb.AppendLine(getTabs(countKlammer) + line.Trim());
-                    if (countKlammer == 0) {
+                    if (endsbegin) {
+                        countKlammer++;
+                    } else if (countKlammer == 0) {
                         sb.AppendLine("");
                     }
                 } else if (endsbegin) {
@@ -370,7 +372,9 @@ namespace HtmlWpfRtf {
                     if (startsend) {
                         countKlammerAuf--;
                         sb.AppendLine(getTabs(countKlammerAuf) + line.Trim());
-                        if (countKlammerAuf == 0) {
+                        if (endsbegin) {
+                            countKlammerAuf++;
+                        } else if (countKlammerAuf == 0) {
                             sb.AppendLine("");
                         }
                         continue;
@@ -737,6 +741,7 @@ namespace HtmlWpfRtf {
                     if (line.Length > 0) {
                         bool found = false;
                         List<TextBlockIntellisense> listIntellisense2 = new List<TextBlockIntellisense>();
+                        listbox.Items.Clear();
                         if (line.Equals("$")) {
                             String help = this.modell.EditText;
                             foreach (String del in new string[] { "<", ">", "[", "]", "(", ")", "{", "}", ";", ".", ",", "\"", "'", "+", "-", "*", "/", "=", "\r\n", ":" }) {
@@ -752,7 +757,6 @@ namespace HtmlWpfRtf {
                             }
                         } else {
                             List<Intellisense> dataHTML = IntellisenseManagement.dataHTML;
-                            listbox.Items.Clear();
                             foreach (Intellisense inh in dataHTML) {
                                 if (inh.key.ToLower().StartsWith(line.ToLower())) {
                                     TextBlockIntellisense item = createItem(inh);

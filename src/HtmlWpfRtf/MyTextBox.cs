@@ -280,7 +280,7 @@ namespace HtmlWpfRtf
 
       public void InsertZeile(string sText,int offset=0)
       {
-
+         int start = GetIntPosition(editor.Selection.Start, this.editor);
 
          string oldclipboard = Clipboard.GetText();
          Clipboard.Clear();
@@ -289,10 +289,17 @@ namespace HtmlWpfRtf
          createRtf = true;
          editor.Paste();
          createRtf = false;
+         // Cursor auf offset (ab Beginn des eingefügten Textes)
+         if (offset > 0)
+         {
+            SetIntPosition(start + 1 + offset, this.editor);
+         }
 
          modifiedUndo = true;
 
          Modified = true;
+
+         Clipboard.SetText(oldclipboard);
       }
       public void InsertText(string sText)
       {
@@ -435,15 +442,16 @@ namespace HtmlWpfRtf
       {
          if (undoRedoListe.Count > 0)
          {
-            if (undoRedoIndex >= 0 && undoRedoIndex < undoRedoListe.Count)
+            if (undoRedoIndex > 0 && undoRedoIndex < undoRedoListe.Count)
             {
-               ClassUndo undo = undoRedoListe[undoRedoIndex];
                undoRedoIndex--;
+               ClassUndo undo = undoRedoListe[undoRedoIndex];
                createRtf = true;
                this.flowdoc.Blocks.Clear();
                this.flowdoc.Blocks.AddRange(undo.blockListe);
                modell.Modified = false;
                createRtf = false;
+               saveData();
                lRowNr.Content = undoRedoIndex.ToString();
             }
          }
@@ -454,13 +462,14 @@ namespace HtmlWpfRtf
          {
             if (undoRedoIndex >= 0 && undoRedoIndex < undoRedoListe.Count-1)
             {
-               ClassUndo undo = undoRedoListe[undoRedoIndex];
                undoRedoIndex++;
+               ClassUndo undo = undoRedoListe[undoRedoIndex];
                createRtf = true;
                this.flowdoc.Blocks.Clear();
                this.flowdoc.Blocks.AddRange(undo.blockListe);
                modell.Modified = false;
                createRtf = false;
+               saveData();
                lRowNr.Content = undoRedoIndex.ToString();
             }
          }
@@ -478,7 +487,10 @@ namespace HtmlWpfRtf
       /// <param name="e"></param>
       private void textBox1_TextChanged(object sender, TextChangedEventArgs e)
       {
-         modifiedUndo = true;
+         if (!createRtf)
+         {
+            modifiedUndo = true;
+         }
       }
       private void dispatcherTimerUndo_Tick(object sender, EventArgs e)
       {
@@ -487,6 +499,13 @@ namespace HtmlWpfRtf
 
          if (modifiedUndo)
          {
+            // Editor: Automatic coloring
+            if (SingVar.ColorEditorAktualiserung)
+            {
+               createRtf = true;
+               createColorText();
+               createRtf = false;
+            }
             setUndo();
             saveData();
 

@@ -40,7 +40,7 @@ public class RuleTests
     {
         string tab = Konst.C_TAB;
         var split = new SplitColorTextBox();
-        split.splitText(tab + tab + "<b>a &amp; b</b>\r\n<script>\r\n/* one\r\ntwo\r\nthree */ var x\r\n</script>");
+        split.splitText(tab + tab + "<b>a &amp; b</b>\r\n<script>\r\n/* one\r\ntwo\r\nthree */ var x\r\nif (a) /* c */ b = 2;\r\nvar a=1;/* note\r\n</script>");
         Func<int, string> pieces = i => string.Join("|", split.gesamtliste[i].colorstrings.Select(c => c.colortyp + ":" + c.sb));
 
         Assert.Equal(2, split.gesamtliste[0].anzTabs);
@@ -49,6 +49,9 @@ public class RuleTests
         Assert.Equal("comments:/* one", pieces(2));
         Assert.Equal("comments:two", pieces(3));
         Assert.Equal("comments:three */|space: |html:var|space: |text:x", pieces(4));
+        // the pieces joined give back the line
+        Assert.Equal("if (a) /* c */ b = 2;", string.Concat(split.gesamtliste[5].colorstrings.Select(c => c.sb)));
+        Assert.Equal("var a=1;/* note", string.Concat(split.gesamtliste[6].colorstrings.Select(c => c.sb)));
     }
 
     [Fact]

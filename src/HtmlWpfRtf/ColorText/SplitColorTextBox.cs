@@ -159,6 +159,7 @@ namespace HtmlWpfRtf.ColorText {
             while (lalist.Count > 0) {
               LineAbschnitt2 la = lalist[0];
               lalist.RemoveAt(0);
+              colordarstellung = null;
               if (la.isFertig) {
                 stringlist.colorstrings.Add(la.colorstring);
                 if (la.setComment) {
@@ -245,7 +246,7 @@ namespace HtmlWpfRtf.ColorText {
                         abschnitt2comment.isFertig = true;
                         abschnitt2comment.setComment = true;
                         lalist.Insert(0, abschnitt2comment);
-                        rest = trimit.Substring(0, pos - 1);
+                        rest = trimit.Substring(0, pos);
                         if (rest.Length > 0) {
                           LineAbschnitt2 abschnitt = new LineAbschnitt2(rest);
                           lalist.Insert(0, abschnitt);
@@ -262,7 +263,7 @@ namespace HtmlWpfRtf.ColorText {
                       abschnitt2comment.setComment = true;
                       lalist.Insert(0, abschnitt2comment);
                       if (pos > 0) {
-                        rest = trimit.Substring(0, pos - 1);
+                        rest = trimit.Substring(0, pos);
                         if (rest.Length > 0) {
                           LineAbschnitt2 abschnitt = new LineAbschnitt2(rest);
                           lalist.Insert(0, abschnitt);

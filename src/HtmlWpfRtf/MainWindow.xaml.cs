@@ -284,11 +284,14 @@ namespace HtmlWpfRtf
                     cssFilename = null;
                     break;
             }
+            // speichern über den Editor: Konst.C_TAB der Vorlagen wird zu "\t"
             insertFile(filename);
+            currentEditor().saveFile();
             if (cssFilename != null)
             {
                 insertFile(cssFilename);
                 currentEditor().getModell().Htmlfilename = filename;
+                currentEditor().saveFile();
             }
         }
 
@@ -320,6 +323,7 @@ namespace HtmlWpfRtf
             dlg.FileName = Basis.getFilename(editor.Filename);
             if (dlg.ShowDialog(this) == true)
             {
+                editor.changeCSSFile(editor.Filename, dlg.FileName);
                 editor.Filename = dlg.FileName;
                 saveFile(editor);
             }
@@ -450,6 +454,7 @@ namespace HtmlWpfRtf
         ///</summary>
         private void options()
         {
+            string oldTab = Konst.C_TAB;
             WOptions dlg = new WOptions(this);
             dlg.ShowDialog();
             if (dlg.Result)
@@ -457,6 +462,10 @@ namespace HtmlWpfRtf
                 foreach (MyTabItem tab in tabControl.Items)
                 {
                     MyTextBox editor = (MyTextBox) tab.Content;
+                    if (!oldTab.Equals(Konst.C_TAB))
+                    {
+                        editor.replaceTab(oldTab, Konst.C_TAB);
+                    }
                     editor.setColors();
                     editor.setFontFamily(new FontFamily(SingVar.Fontfamily));
                     editor.setWordWrap();
@@ -494,7 +503,7 @@ namespace HtmlWpfRtf
             {
                 address = "http://localhost:" + SingVar.Jspport + "/" + Basis.getFilename(filename);
             }
-            else if (ext.Equals("css"))
+            else if (ext.Equals("css") && editor.getModell().Htmlfilename.Length > 0)
             {
                 address = editor.getModell().Htmlfilename;
             }

@@ -133,7 +133,10 @@ namespace HtmlWpfRtf
 
       public void replaceTab(string tabold, string tabnew)
       {
-
+         createRtf = true;
+         parseText(EditorText.Replace(tabold, tabnew));
+         createRtf = false;
+         modell.EditText = modell.EditText.Replace(tabold, tabnew);
       }
 
       public MenuItem createMenuItem(MenuItem parent, string name, string title)
@@ -339,8 +342,17 @@ namespace HtmlWpfRtf
          active = this.id;
       }
 
+      /// <summary>
+      /// Speichern unter: die gleichnamige CSS-Datei der Seite unter dem neuen Namen anlegen
+      /// </summary>
       public void changeCSSFile(string oldHTMLFilename,string newHTMLFilename)
       {
+         string oldCSSFilename = Basis.changeFilenameExt(oldHTMLFilename, "css");
+         string newCSSFilename = Basis.changeFilenameExt(newHTMLFilename, "css");
+         if (File.Exists(oldCSSFilename) && !File.Exists(newCSSFilename))
+         {
+            File.Copy(oldCSSFilename, newCSSFilename);
+         }
       }
 
       /// <summary>

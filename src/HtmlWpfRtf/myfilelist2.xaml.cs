@@ -710,7 +710,7 @@ namespace HtmlWpfRtf
             }
 
             SingVar.LastPath = path;
-            createFileList();
+            updatePath();
         }
     }
 }

@@ -133,7 +133,7 @@ namespace HtmlWpfRtf.Common
             start = false;
 
             cbTabs_SelectionChanged( null, null );
-            Basis.setWindowPositionFromRegistry( this, SingVar.C_REG_ADR + "\\position", "table" + dialogname );
+            Basis.setWindowPositionFromRegistry( this, SingVar.C_REG_ADR, dialogname );
 
         }
 

@@ -283,7 +283,8 @@ namespace HtmlWpfRtf
 
       public void InsertZeile(string sText,int offset=0)
       {
-         int start = GetIntPosition(editor.Selection.Start, this.editor);
+         // Beginn des eingefügten Textes, nur für einen offset gebraucht
+         int start = offset > 0 ? GetIntPosition(editor.Selection.Start, this.editor) : -1;
 
          string oldclipboard = Clipboard.GetText();
          Clipboard.Clear();

@@ -48,6 +48,7 @@ namespace HtmlWpfRtf.Common
      
         private void bnOk_Click(object sender, RoutedEventArgs e)
         {
+            if (listboxColor.SelectedIndex < 0) return; // keine Farbe gewählt
             sColor = (string)listboxColor.Items[listboxColor.SelectedIndex];
 
             retcode = true;

@@ -67,7 +67,7 @@ namespace HtmlWpfRtf {
 		public string loadFile(string filename) {
             try {
 				this.filename = filename;
- 				var sr = new StreamReader(new FileStream(filename,FileMode.Open), true);
+ 				var sr = new StreamReader(new FileStream(filename,FileMode.Open,FileAccess.Read,FileShare.ReadWrite), true);
 				editText = sr.ReadToEnd().Replace("\t",Konst.C_TAB);
 				int cr1 = editText.IndexOf("\r\n");
 				int cr2 = editText.IndexOf("\n");
@@ -98,7 +98,6 @@ namespace HtmlWpfRtf {
                     Basis.ErrorMsg("Error at the save of the backupfile\r\n" +
                     "Error: " + ex.ToString(), "Error");
 				}
-				this.modified = false;
 			}
         }
         /// <summary>

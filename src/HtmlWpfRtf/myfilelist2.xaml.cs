@@ -155,6 +155,7 @@ namespace HtmlWpfRtf
         ///</summary>
         public void updatePath()
         {
+            string oldPath = fsw.Path; // zuletzt gelesenes Verzeichnis
             path = SingVar.LastPath;
 
             if (!path.EndsWith("\\"))
@@ -169,7 +170,18 @@ namespace HtmlWpfRtf
                 path += "\\";
             }
 
-            createFileList();
+            try
+            {
+                createFileList();
+            }
+            catch (Exception ex)
+            {
+                // Laufwerk ohne Medium, keine Leserechte: beim alten Verzeichnis bleiben
+                Basis.ErrorMsg("Fehler beim Lesen des Verzeichnisses\r\n" + ex.Message, "Hinweis");
+                path = oldPath;
+                SingVar.LastPath = path;
+                createFileList();
+            }
             setFileWatcher(path);
         }
 
@@ -434,7 +446,7 @@ namespace HtmlWpfRtf
         ///</summary>
         private void deletFile()
         {
-            if (listbox.SelectedIndex >= 0)
+            if (listbox.SelectedIndex >= 0 && !((FileObject) listbox.SelectedItem).isParent)
             {
                 FileObject f = (FileObject) listbox.SelectedItem;
                 string filename = path + f.name;
@@ -451,21 +463,29 @@ namespace HtmlWpfRtf
 
                 if (Basis.readYesNoCancel(meldung + f.name, "Delete") == MessageBoxResult.Yes)
                 {
-                    if (File.Exists(filename))
+                    try
                     {
-                        // Datei löschen
-                        File.Delete(filename);
-                        string extention = Basis.changeFilenameExt(path + f.name, "css");
-                        if (File.Exists(extention))
+                        if (File.Exists(filename))
                         {
-                            File.Delete(extention);
+                            // Datei löschen
+                            File.Delete(filename);
+                            string extention = Basis.changeFilenameExt(path + f.name, "css");
+                            if (File.Exists(extention))
+                            {
+                                File.Delete(extention);
+                            }
+                        }
+
+                        if (Directory.Exists(filename))
+                        {
+                            // Verzeichnis löschen
+                            Directory.Delete(filename, true);
                         }
                     }
-
-                    if (Directory.Exists(filename))
+                    catch (Exception ex)
                     {
-                        // Verzeichnis löschen
-                        Directory.Delete(filename, true);
+                        // Datei oder Verzeichnis in Benutzung
+                        Basis.ErrorMsg("Fehler beim Löschen\r\n" + ex.Message, "Hinweis");
                     }
                 }
             }
@@ -480,7 +500,7 @@ namespace HtmlWpfRtf
         ///</summary>
         public void renameFileF2()
         {
-            if (listbox.SelectedIndex >= 0)
+            if (listbox.SelectedIndex >= 0 && !((FileObject) listbox.SelectedItem).isParent)
             {
                 FileObject f = (FileObject) listbox.SelectedItem;
                 string filename = path + f.name;
@@ -509,36 +529,44 @@ namespace HtmlWpfRtf
                         filenameNeu = path + filenameNew;
                     }
 
-                    if (isDir)
+                    try
                     {
-                        DirectoryInfo dir = new DirectoryInfo(filename);
-
-                        // Sonderfall erste Buchstaben ändern
-                        if (filename.ToLower().Equals(filenameNeu.ToLower()))
+                        if (isDir)
                         {
-                            dir.MoveTo(Path.Combine(path, "1234!!!!!!666"));
-                            dir.MoveTo(Path.Combine("1234!!!!!!666", filenameNeu)); //Umbenennung im selben Unterverzeichnis           
+                            DirectoryInfo dir = new DirectoryInfo(filename);
+
+                            // Sonderfall erste Buchstaben ändern
+                            if (filename.ToLower().Equals(filenameNeu.ToLower()))
+                            {
+                                dir.MoveTo(Path.Combine(path, "1234!!!!!!666"));
+                                dir.MoveTo(Path.Combine("1234!!!!!!666", filenameNeu)); //Umbenennung im selben Unterverzeichnis           
+                            }
+                            else
+                            {
+                                // Normalfall
+                                dir.MoveTo(filenameNeu); // Umbenennung im selben Unterverzeichnis                     
+                            }
                         }
                         else
                         {
-                            // Normalfall
-                            dir.MoveTo(filenameNeu); // Umbenennung im selben Unterverzeichnis                     
+                            // Sonderfall erster Buchstabe ändern
+                            if (filename.ToLower().Equals(filenameNeu.ToLower()))
+                            {
+                                string tempname = Path.Combine(path, "1234!!!!!!666");
+                                File.Move(filename, tempname);
+                                File.Move(tempname, filenameNeu);
+                            }
+                            else
+                            {
+                                // Normalfall
+                                File.Move(filename, filenameNeu); // Umbenennung im selben Unterverzeichnis 
+                            }
                         }
                     }
-                    else
+                    catch (Exception ex)
                     {
-                        // Sonderfall erster Buchstabe ändern
-                        if (filename.ToLower().Equals(filenameNeu.ToLower()))
-                        {
-                            string tempname = Path.Combine(path, "1234!!!!!!666");
-                            File.Move(filename, tempname);
-                            File.Move(tempname, filenameNeu);
-                        }
-                        else
-                        {
-                            // Normalfall
-                            File.Move(filename, filenameNeu); // Umbenennung im selben Unterverzeichnis 
-                        }
+                        // Name schon vorhanden oder nicht erlaubt
+                        Basis.ErrorMsg("Fehler beim Umbenennen\r\n" + ex.Message, "Hinweis");
                     }
                 }
             }

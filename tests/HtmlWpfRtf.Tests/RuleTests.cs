@@ -66,6 +66,10 @@ public class RuleTests
     public void FilenameHelpers_SplitLinesPathNameAndExtension()
     {
         Assert.Equal(new[] { "a", "b", "" }, Basis.getLines("a\r\nb\r\n"));
+        // Zeichenposition -> Zeilennummer (ab 1)
+        Assert.Equal(1, Basis.getLinenr(0, "a\r\nb"));
+        Assert.Equal(2, Basis.getLinenr(3, "a\r\nb\r\nc"));
+        Assert.Equal(3, Basis.getLinenr(6, "a\r\nb\r\nc"));
         Assert.Equal("index.html", Basis.getFilename(@"C:\web\index.html"));
         Assert.Equal("index.html", Basis.getFilename("index.html"));
         Assert.Equal("html", Basis.getFilenameExt(@"C:\web\Index.HTML"));

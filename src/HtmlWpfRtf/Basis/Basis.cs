@@ -160,7 +160,7 @@ namespace HtmlWpfRtf
             string[] delimiter = new string[] { "\r\n" };
             string[] lines = text.Split(delimiter, StringSplitOptions.None);
             int rowcounter = 0;
-            for (int i = 0; i < lines.Length - 1; i++)
+            for (int i = 0; i < lines.Length; i++)
             {
                 string row = lines[i];
                 if (rowindex < rowcounter)
@@ -399,7 +399,7 @@ namespace HtmlWpfRtf
                 RegistryKey regKey = Registry.CurrentUser.CreateSubKey(root);
                 if (regKey == null)
                     return false;
-                regKey.SetValue(KeyName, Value, RegistryValueKind.DWord);
+                regKey.SetValue(KeyName, Value, RegistryValueKind.QWord);
                 return true;
             }
             catch (Exception ex)

@@ -23,9 +23,9 @@ namespace HtmlWpfRtf {
             this.indexInlinesSuchen = -1;
             String searchTemp = "";
             if (SingVar.ignoreCase1) {
-                searchTemp = search;
-            } else {
                 searchTemp = search.ToLower();
+            } else {
+                searchTemp = search;
             }
 
             int count = 0;
@@ -42,7 +42,7 @@ namespace HtmlWpfRtf {
                     if (SingVar.ignoreCase1) {
                         runText = run.Text.ToLower();
                     } else {
-                        runText = run.Text.ToLower();
+                        runText = run.Text;
                     }
 
                     if (SingVar.wholeword) {
@@ -51,7 +51,7 @@ namespace HtmlWpfRtf {
                             count++;
                         }
                     } else {
-                        if (runText.Contains(searchTemp)) {
+                        if (searchTemp.Length > 0 && runText.Contains(searchTemp)) {
                             count++;
                             int len = searchTemp.Length;
                             int index = runText.IndexOf(searchTemp);
@@ -59,12 +59,12 @@ namespace HtmlWpfRtf {
                             if (SingVar.ignoreCase1) {
                                 builder.Clear();
                                 if (index > 0) {
-                                    builder.Append(runText.Substring(0, index));
+                                    builder.Append(run.Text.Substring(0, index));
                                 }
 
                                 if (runText.Length > (searchTemp.Length + index)) {
                                     builder.Append(replace);
-                                    builder.Append(runText.Substring(index + searchTemp.Length));
+                                    builder.Append(run.Text.Substring(index + searchTemp.Length));
                                 } else {
                                     builder.Append(replace);
                                 }
@@ -72,8 +72,7 @@ namespace HtmlWpfRtf {
                                 run.Text = builder.ToString();
                                 count++;
                             } else {
-                                run.Text = run.Text.Replace(SingVar.search, replace);
-                                run.Text = replace;
+                                run.Text = run.Text.Replace(search, replace);
                                 count++;
                             }
                         }
@@ -640,6 +639,10 @@ namespace HtmlWpfRtf {
             return navigator;
         }
 
+        // Tab des Editors fügt kein "\t" ein: das Tabsymbol setzt editor_PreviewKeyUp
+        private void editor_TabForward(object sender, ExecutedRoutedEventArgs e) {
+        }
+
         private void editor_PreviewKeyUp(object sender, KeyEventArgs e) {
             bool isAltDown = e.KeyboardDevice.Modifiers.HasFlag(ModifierKeys.Alt);
             bool isCtrlDown = e.KeyboardDevice.Modifiers.HasFlag(ModifierKeys.Control);
@@ -652,7 +655,7 @@ namespace HtmlWpfRtf {
             }
 
             //Tab-Key expandieren
-            if (Keyboard.IsKeyDown(Key.Tab) && (Keyboard.Modifiers == ModifierKeys.None)) {
+            if (e.Key == Key.Tab && (Keyboard.Modifiers == ModifierKeys.None)) {
                 e.Handled = true;
                 String clipboard1 = Clipboard.GetText();
                 Clipboard.SetDataObject(Konst.C_TAB);

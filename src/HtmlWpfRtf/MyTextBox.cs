@@ -430,7 +430,7 @@ namespace HtmlWpfRtf
                   else if (inline is Span)
                   {
                      string strRun = "";
-                     strRun = ((Span)inline).ToString();
+                     strRun = new TextRange(inline.ContentStart, inline.ContentEnd).Text;
                      newParagraph.Inlines.Add(new Run(strRun));
                   }
 
@@ -451,6 +451,24 @@ namespace HtmlWpfRtf
          lRowNr.Content = undoRedoIndex.ToString();
       }
 
+      /// <summary>
+      /// Kopie eines Undo-Standes: der gespeicherte Stand bleibt unverändert, wenn danach getippt wird
+      /// </summary>
+      private List<Block> copyBlocks(List<Block> blockListe)
+      {
+         List<Block> copy = new List<Block>();
+         foreach (Paragraph block in blockListe)
+         {
+            Paragraph newParagraph = new Paragraph();
+            foreach (Run run in block.Inlines)
+            {
+               newParagraph.Inlines.Add(new Run(run.Text));
+            }
+            copy.Add(newParagraph);
+         }
+         return copy;
+      }
+
       public void undoClick()
       {
          if (undoRedoListe.Count > 0)
@@ -461,7 +479,7 @@ namespace HtmlWpfRtf
                ClassUndo undo = undoRedoListe[undoRedoIndex];
                createRtf = true;
                this.flowdoc.Blocks.Clear();
-               this.flowdoc.Blocks.AddRange(undo.blockListe);
+               this.flowdoc.Blocks.AddRange(copyBlocks(undo.blockListe));
                modell.Modified = false;
                createRtf = false;
                saveData();
@@ -479,7 +497,7 @@ namespace HtmlWpfRtf
                ClassUndo undo = undoRedoListe[undoRedoIndex];
                createRtf = true;
                this.flowdoc.Blocks.Clear();
-               this.flowdoc.Blocks.AddRange(undo.blockListe);
+               this.flowdoc.Blocks.AddRange(copyBlocks(undo.blockListe));
                modell.Modified = false;
                createRtf = false;
                saveData();
@@ -544,7 +562,7 @@ namespace HtmlWpfRtf
              while (b)
              {
                 int last = strRtf.LastIndexOf(strLast);
-                if (last > 0)
+                if (last >= 0)
                 {
                    strRtf = strRtf.Remove(last);
                 }
@@ -1007,7 +1025,7 @@ namespace HtmlWpfRtf
                }
                else
                {
-                  if (text.Contains(findText))
+                  if (findText.Length > 0 && text.Contains(findText))
                   {
                      count++;
                   
@@ -1017,28 +1035,34 @@ namespace HtmlWpfRtf
 
                      if (ignoreCase)
                      {
-                        sb.Clear();
-
-                        if (indexFound > 0)
+                        // alle Vorkommen im Run ersetzen, wie Replace im anderen Zweig
+                        while (indexFound >= 0)
                         {
-                           string testitem = text.Substring(0, indexFound);
-                           sb.Append(run.Text.Substring(0, indexFound));
-                        }
+                           sb.Clear();
 
-                        if (text.Length > findText.Length + indexFound)
-                        {
-                           sb.Append(replace);
-                           string testitem = text.Substring(indexFound + findText.Length);
+                           if (indexFound > 0)
+                           {
+                              string testitem = text.Substring(0, indexFound);
+                              sb.Append(run.Text.Substring(0, indexFound));
+                           }
+
+                           if (text.Length > findText.Length + indexFound)
+                           {
+                              sb.Append(replace);
+                              string testitem = text.Substring(indexFound + findText.Length);
                            
-                           sb.Append(run.Text.Substring(indexFound + findText.Length));
-                        }
-                        else
-                        {
-                           sb.Append(replace);
-                        }
+                              sb.Append(run.Text.Substring(indexFound + findText.Length));
+                           }
+                           else
+                           {
+                              sb.Append(replace);
+                           }
 
-                        run.Text = sb.ToString();
-                        count++;
+                           run.Text = sb.ToString();
+                           count++;
+                           text = run.Text.ToLower();
+                           indexFound = text.IndexOf(findText, indexFound + replace.Length);
+                        }
                      }
                      else
                      {

@@ -33,13 +33,16 @@ public class JobTests
     public void SyntaxColouring_SplitsLinesIntoColouredPieces()
     {
         var split = new SplitColorTextBox();
-        split.splitText("<p>Hi</p>\r\n<script>\r\n// note\r\n</script>");
+        split.splitText("<p>Hi</p>\r\n<script>\r\n// note\r\n</script>\r\n<p>Señor</p>");
 
-        Assert.Equal(4, split.gesamtliste.Count);
+        Assert.Equal(5, split.gesamtliste.Count);
         Assert.Equal("specialchars:<|html:p|specialchars:>|text:Hi|specialchars:</|html:p|specialchars:>",
             string.Join("|", split.gesamtliste[0].colorstrings.Select(c => c.colortyp + ":" + c.sb)));
         Assert.Equal("comments:// note",
             string.Join("|", split.gesamtliste[2].colorstrings.Select(c => c.colortyp + ":" + c.sb)));
+        // a letter outside the list is text, without a message
+        Assert.Equal("specialchars:<|html:p|specialchars:>|text:Señor|specialchars:</|html:p|specialchars:>",
+            string.Join("|", split.gesamtliste[4].colorstrings.Select(c => c.colortyp + ":" + c.sb)));
     }
 
     [Fact]

@@ -73,7 +73,6 @@ namespace HtmlWpfRtf.ColorText {
           return ColorTyp.specialchars;
         }
         else {
-          Basis.Message("Fehlerhafte Abfrage in checkColorTyp: char: " + ch.ToString() +"  code: " + code.ToString(),"Info");
           return ColorTyp.text;
         }
       }

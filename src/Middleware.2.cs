@@ -15,8 +15,8 @@ namespace HtmlWpfRtf  {
       bool  function2 = Basis.readYesNo("Canvas Element with key-Events?", "Insert canvas");
       StringBuilder str=new StringBuilder();
       str.AppendLine("  <div id=\"game_object\">");
-      str.AppendLine("  <canvas id=\"bg_canvas\" width=\"400\" height=\"400\" />");
-      str.AppendLine("  <canvas id=\"main_canvas\" width=\"400\" height=\"400\" />");
+      str.AppendLine("  <canvas id=\"bg_canvas\" width=\"400\" height=\"400\"></canvas>");
+      str.AppendLine("  <canvas id=\"main_canvas\" width=\"400\" height=\"400\"></canvas>");
       str.AppendLine("  </div>");
       str.AppendLine(  );
       str.AppendLine(  );
@@ -31,6 +31,7 @@ namespace HtmlWpfRtf  {
       str.AppendLine("    let myIntervall;  ");
       if (function1) {
         str.AppendLine("    let cssBorderWidth=3;  ");
+        str.AppendLine("    let canvas;  // main_canvas, für die Maus-Events");
       }
       str.AppendLine("    let thenTime;");
       str.AppendLine(  );
@@ -55,6 +56,7 @@ namespace HtmlWpfRtf  {
       str.AppendLine(  );
       if (function1) {
         str.AppendLine(  );
+        str.AppendLine("        canvas = main_canvas;");
         str.AppendLine("        canvas.addEventListener('mousedown', onMousedown, false );");
       }
       if (function2) {
@@ -176,7 +178,7 @@ namespace HtmlWpfRtf  {
       str.AppendLine("  ctx.beginPath();");
       str.AppendLine("  ctx.lineWidth = 4;");
       str.AppendLine("  ctx.strokeStyle = \"green\";");
-      str.AppendLine("  arc(x,y, r, alpha, Math.PI+Math.PI, anticlockwise);");
+      str.AppendLine("  ctx.arc(x,y, r, alpha, Math.PI+Math.PI, anticlockwise);");
       str.AppendLine("  ctx.stroke();");
       editor.InsertZeile( str.ToString() , 0 );
     }
@@ -219,7 +221,7 @@ namespace HtmlWpfRtf  {
       StringBuilder str=new StringBuilder();
       str.AppendLine("  ctx.beginPath();");
       str.AppendLine("  ctx.moveTo(10,10);");
-      str.AppendLine("  bezierCurveTo(cp1x, cp1y, cp2x, cp2y, xEnd, yEnd);");
+      str.AppendLine("  ctx.bezierCurveTo(cp1x, cp1y, cp2x, cp2y, xEnd, yEnd);");
       str.AppendLine("  ctx.stroke();");
       editor.InsertZeile( str.ToString() , 0 );
     }

@@ -972,7 +972,7 @@ namespace HtmlWpfRtf
         public static void InsertForm_HTML5_Date_local(MyTextBox editor)
         {
             StringBuilder sb = new StringBuilder();
-            sb.AppendLine(Konst.C_TAB + "1. Date: <input type=\"date\" name=\"datum1\" value=\"datum1\" />");
+            sb.AppendLine(Konst.C_TAB + "1. Date: <input type=\"datetime-local\" name=\"datum1\" value=\"datum1\" />");
             sb.AppendLine(Konst.C_TAB + "<br />");
             sb.AppendLine("");
             editor.InsertZeile(sb.ToString(), 0);
@@ -1046,7 +1046,7 @@ namespace HtmlWpfRtf
         public static void InsertForm_HTML5_Canvas(MyTextBox editor)
         {
             StringBuilder sb = new StringBuilder();
-            sb.AppendLine(Konst.C_TAB + "1. Datum: <input type=\"date\" name=\"datum1\" value=\"datum1\" />");
+            sb.AppendLine(Konst.C_TAB + "<canvas id=\"myCanvas\" width=\"600\" height=\"300\"></canvas>");
             sb.AppendLine(Konst.C_TAB + "<br />");
             sb.AppendLine("");
             editor.InsertZeile(sb.ToString(), 0);

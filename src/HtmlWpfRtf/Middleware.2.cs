@@ -145,7 +145,7 @@ namespace HtmlWpfRtf {
             StringBuilder parameter = new StringBuilder();
             parameter.AppendLine(Konst.C_TAB + "<figure> ");
             parameter.AppendLine(Konst.C_TAB + Konst.C_TAB + "<img src=\"image1.png\" >");
-            parameter.AppendLine(Konst.C_TAB + Konst.C_TAB + "<figurecaption>Hier steht die Beschreibung des Bildes </figurecaption>");
+            parameter.AppendLine(Konst.C_TAB + Konst.C_TAB + "<figcaption>Hier steht die Beschreibung des Bildes </figcaption>");
             parameter.AppendLine(Konst.C_TAB + "</figure>");
             editor.InsertZeile(parameter.ToString(), 0);
         }
@@ -166,16 +166,16 @@ namespace HtmlWpfRtf {
         }
 
         public static void InsertForm_HTML5_Datetime(MyTextBox editor) {
-            editor.InsertZeile("<datetime>  </datetime>", 0);
+            editor.InsertZeile("<input type=\"datetime-local\" name=\"datetime1\" />", 0);
         }
 
 
         public static void InsertForm_HTML5_Month(MyTextBox editor) {
-            editor.InsertZeile("<month>  </month>", 0);
+            editor.InsertZeile("<input type=\"month\" name=\"month1\" />", 0);
         }
 
         public static void InsertForm_HTML5_Week(MyTextBox editor) {
-            editor.InsertZeile("<week>  </week>", 0);
+            editor.InsertZeile("<input type=\"week\" name=\"week1\" />", 0);
         }
 
         public static void InsertForm_HTML5_Time(MyTextBox editor) {
@@ -187,19 +187,19 @@ namespace HtmlWpfRtf {
         }
 
         public static void InsertForm_HTML5_Tel(MyTextBox editor) {
-            editor.InsertZeile("<tel>  </tel>", 0);
+            editor.InsertZeile("<input type=\"tel\" name=\"tel1\" />", 0);
         }
 
         public static void InsertForm_HTML5_Search(MyTextBox editor) {
-            editor.InsertZeile("<search>  </search>", 0);
+            editor.InsertZeile("<input type=\"search\" name=\"search1\" />", 0);
         }
 
         public static void InsertForm_HTML5_Url(MyTextBox editor) {
-            editor.InsertZeile("<url>  </url>", 0);
+            editor.InsertZeile("<input type=\"url\" name=\"url1\" />", 0);
         }
 
         public static void InsertForm_HTML5_EMail(MyTextBox editor) {
-            editor.InsertZeile("<email>  </email>", 0);
+            editor.InsertZeile("<input type=\"email\" name=\"email1\" />", 0);
         }
 
         // Ab HTML5 video
@@ -249,7 +249,7 @@ namespace HtmlWpfRtf {
             parameter.AppendLine(Konst.C_TAB + "<audio controls=\"controls\" >");
             parameter.AppendLine(Konst.C_TAB + "<source src=\"myaudio.mp3\"  type=\"audio/mp3\"/>");
             parameter.AppendLine(Konst.C_TAB + "<source src=\"myaudio.ogv\"  type=\"audio/ogg\"/>");
-            parameter.AppendLine(Konst.C_TAB + "Ihr Browser unterstützt kein HTML5-Audio. Klicken Sie auf <a href=\"myaudio.mp3\" </a>");
+            parameter.AppendLine(Konst.C_TAB + "Ihr Browser unterstützt kein HTML5-Audio. Klicken Sie auf <a href=\"myaudio.mp3\">myaudio.mp3</a>");
             parameter.AppendLine(Konst.C_TAB + "</audio>");
             editor.InsertZeile(parameter.ToString(), 0);
         }
@@ -259,7 +259,7 @@ namespace HtmlWpfRtf {
             parameter.AppendLine(Konst.C_TAB + "<audio controls=\"controls\"  autoplay=\"autoplay\" muted=\"muted\" loop=\"loop\"   >");
             parameter.AppendLine(Konst.C_TAB + "<source src=\"myaudio.mp3\"  type=\"audio/mp3\"/>");
             parameter.AppendLine(Konst.C_TAB + "<source src=\"myaudio.ogv\"  type=\"audio/ogg\"/>");
-            parameter.AppendLine(Konst.C_TAB + "Ihr Browser unterstützt kein HTML5-Audio. Klicken Sie auf <a href=\"myaudio.mp3\" </a>");
+            parameter.AppendLine(Konst.C_TAB + "Ihr Browser unterstützt kein HTML5-Audio. Klicken Sie auf <a href=\"myaudio.mp3\">myaudio.mp3</a>");
             parameter.AppendLine(Konst.C_TAB + "</audio>");
             editor.InsertZeile(parameter.ToString(), 0);
         }
@@ -278,7 +278,7 @@ namespace HtmlWpfRtf {
             bool withKeyEvents = Basis.readYesNo("Canvas Element with key-Events?", "Insert canvas");
             StringBuilder parameter = new StringBuilder();
 
-            parameter.AppendLine(Konst.C_TAB + "<canvas id=\"myCanvas\" width=\"600\" height=\"300\" />");
+            parameter.AppendLine(Konst.C_TAB + "<canvas id=\"myCanvas\" width=\"600\" height=\"300\"></canvas>");
 
             parameter.AppendLine(Konst.C_TAB + "<script type=\"text/javascript\">");
             parameter.AppendLine(Konst.C_TAB + Konst.C_TAB + "// <![CDATA[");
@@ -451,7 +451,7 @@ namespace HtmlWpfRtf {
             bool withKeyEvents = Basis.readYesNo("Canvas Element with key-Events?", "Insert canvas");
             StringBuilder parameter = new StringBuilder();
 
-            parameter.AppendLine("  <canvas id=\"myCanvas\" width=\"600\" height=\"300\" />");
+            parameter.AppendLine("  <canvas id=\"myCanvas\" width=\"600\" height=\"300\"></canvas>");
             parameter.AppendLine();
             parameter.AppendLine();
             parameter.AppendLine("  <script type=\"text/javascript\">");

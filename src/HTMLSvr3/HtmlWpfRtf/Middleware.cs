@@ -97,10 +97,10 @@ namespace HtmlWpfRtf
             item.AppendLine(Konst.C_TAB + Konst.C_TAB + "success: function(result){");
             item.AppendLine(Konst.C_TAB + Konst.C_TAB + Konst.C_TAB + "//let obj = JSON.parse(result);");
             item.AppendLine(Konst.C_TAB + Konst.C_TAB + Konst.C_TAB + "$(\"#ajax\").html(result);");
-            item.AppendLine(Konst.C_TAB + Konst.C_TAB + "}");
+            item.AppendLine(Konst.C_TAB + Konst.C_TAB + "},");
             item.AppendLine(Konst.C_TAB + Konst.C_TAB + "error: function(jqXhr, textStatus, error){");
             item.AppendLine(Konst.C_TAB + Konst.C_TAB + Konst.C_TAB + "alert('Fehler');");
-            item.AppendLine(Konst.C_TAB + Konst.C_TAB + "}");
+            item.AppendLine(Konst.C_TAB + Konst.C_TAB + "},");
             item.AppendLine(Konst.C_TAB + Konst.C_TAB + "complete: function(jqXhr, textStatus){");
             item.AppendLine(Konst.C_TAB + Konst.C_TAB + Konst.C_TAB + "alert('Abschluss');");
             item.AppendLine(Konst.C_TAB + Konst.C_TAB + "}");

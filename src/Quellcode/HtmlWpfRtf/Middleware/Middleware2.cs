@@ -12,7 +12,7 @@ namespace HtmlWpfRtf
         {
             System.Text.StringBuilder sb1 = new System.Text.StringBuilder();
 
-            sb1.AppendLine(Konst.C_TAB + "# wrapper {");
+            sb1.AppendLine(Konst.C_TAB + "#wrapper {");
             sb1.AppendLine(Konst.C_TAB + Konst.C_TAB + "display: grid;");
             sb1.AppendLine(Konst.C_TAB + Konst.C_TAB + "grid-template-columns: 10rem auto 10rem;");
             sb1.AppendLine(Konst.C_TAB + Konst.C_TAB + "grid-template-rows: auto;");

@@ -35,7 +35,7 @@ namespace HtmlWpfRtf
             sb.AppendLine(Konst.C_TAB + "// the name of the select ui-element must have a '[]'");
             sb.AppendLine(Konst.C_TAB + "$liste = array();");
             sb.AppendLine(Konst.C_TAB + "if ( isset($_GET['liste']) ){   // Is the list gesetzt?");
-            sb.AppendLine(Konst.C_TAB + Konst.C_TAB + "foreach ($_GET['prfs'] as $item) {");
+            sb.AppendLine(Konst.C_TAB + Konst.C_TAB + "foreach ($_GET['liste'] as $item) {");
             sb.AppendLine(Konst.C_TAB + Konst.C_TAB + Konst.C_TAB + "$liste[] = $item;");
             sb.AppendLine(Konst.C_TAB + Konst.C_TAB + "}");
             sb.AppendLine(Konst.C_TAB + "}");
@@ -432,7 +432,7 @@ namespace HtmlWpfRtf
 			sb.AppendLine(Konst.C_TAB + Konst.C_TAB + "fields = c.getDeclaredFields();");
 			sb.AppendLine(Konst.C_TAB + Konst.C_TAB + "// {  {"+"\"" + "name" + "\"" + ": "+"\"" + "Meier59" + "\"" + ", "+"\"" + "mnr" + "\"" + ":12345} ");
 			sb.AppendLine(Konst.C_TAB + Konst.C_TAB + "sb.append(" + "\"" + "{" + "\"" + ");");
-			sb.AppendLine(Konst.C_TAB + Konst.C_TAB + "int n=fields.length-1;");
+			sb.AppendLine(Konst.C_TAB + Konst.C_TAB + "int n=fields.length;");
 			sb.AppendLine(Konst.C_TAB + Konst.C_TAB + "for(int i=0; i<n; i++) {");
 			sb.AppendLine(Konst.C_TAB + Konst.C_TAB + Konst.C_TAB + "Field field = fields[i];");
 			string insert = "sb.append(" + "\"" + "\\" + "\"" + "\"" + ");";
@@ -674,7 +674,7 @@ namespace HtmlWpfRtf
                             nullY = Convert.ToDouble(sr1.ReadLine(), System.Globalization.CultureInfo.InvariantCulture);
                             p = (int)(System.Math.Round((nullX - left) / zoom));
                             factorY = (nullY - top) / (bottom - top);
-                            q = (int)(System.Math.Round((1.0 - factorY) * dBorder));   // umkehrt sich !
+                            q = (int)(System.Math.Round((1.0 - factorY) * (bottom - top) / zoom));   // umkehrt sich !
                             if (j + 1 < k) {
                                 koords = koords + p.ToString() + "," + q.ToString() + " ,";
                             }

@@ -11,7 +11,7 @@ using HtmlWpfRtf.Common;
 namespace HtmlWpfRtf
 {
     /// <summary>
-    /// Interaktionslogik für myfilelist2.xaml
+    /// Interaktionslogik für MyFileList2.xaml
     ///     Die Datei stellt eine Liste mit allen Verzeichnissen und den Dateien in der angzeigten Verzeichnis zur Verfgung 
     /// </summary>
     public partial class MyFileList2 : UserControl, ISetMainWindows

@@ -194,8 +194,8 @@ namespace HtmlWpfRtf
             bindEditor(MyCommands.Chrome, editor => startBrowser(editor, "chrome.exe"));
             bindEditor(MyCommands.Edge, editor => startBrowser(editor, "msedge.exe"));
             bindEditor(MyCommands.IExplorer, editor => startBrowser(editor, "iexplore.exe"));
-            bindEditor(MyCommands.Browser7, editor => startBrowser(editor, SingVar.Broswer7));
-            bindEditor(MyCommands.Browser8, editor => startBrowser(editor, SingVar.Broswer8));
+            bindEditor(MyCommands.Browser7, editor => startBrowser(editor, SingVar.Browser7));
+            bindEditor(MyCommands.Browser8, editor => startBrowser(editor, SingVar.Browser8));
             bindEditor(MyCommands.StandardBrowser, editor => startBrowser(editor, null));
 
             // Extras
@@ -263,7 +263,7 @@ namespace HtmlWpfRtf
                 case WNewFile.C_JSPHTML:
                     SingVar.SaveJSP_HTML(filename, cssFilename, dlg.Layout);
                     break;
-                case WNewFile.C_JSPPUR1:
+                case WNewFile.C_JSPPUR:
                     SingVar.SaveJSP_PUR(filename, cssFilename, dlg.Layout);
                     break;
                 case WNewFile.C_CSS:
@@ -358,7 +358,7 @@ namespace HtmlWpfRtf
             if (dlg.Result)
             {
                 SingVar.search = dlg.SearchString;
-                SingVar.ignoreCase1 = dlg.IgnoreCase;
+                SingVar.ignoreCase = dlg.IgnoreCase;
                 SingVar.wholeword = dlg.Wholeword;
                 editor.searchText(SingVar.search);
             }
@@ -372,7 +372,7 @@ namespace HtmlWpfRtf
             {
                 SingVar.search = dlg.SearchString;
                 SingVar.replace = dlg.ReplaceString;
-                SingVar.ignoreCase1 = dlg.IgnoreCase;
+                SingVar.ignoreCase = dlg.IgnoreCase;
                 SingVar.wholeword = dlg.Wholeword;
                 editor.replaceText(dlg.SearchString, dlg.ReplaceString, dlg.IgnoreCase, dlg.Wholeword);
             }

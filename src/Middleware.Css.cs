@@ -552,7 +552,7 @@ namespace HtmlWpfRtf  {
       editor.InsertZeile(s.ToString(), 0);
     }
 
-    public static void InsertCSS__DisplayFlex(MyTextBox editor)
+    public static void InsertCSS_FlexLayout_DisplayFlex(MyTextBox editor)
     {
       StringBuilder s = new StringBuilder();
 
@@ -624,7 +624,7 @@ namespace HtmlWpfRtf  {
       editor.InsertZeile(s.ToString(), 0);
     }
 
-    public static void InsertCSS_mnInsertCSS_FlexLayout_align_self(MyTextBox editor)
+    public static void InsertCSS_FlexLayout_align_self(MyTextBox editor)
     {
       StringBuilder s = new StringBuilder();
 
@@ -632,7 +632,7 @@ namespace HtmlWpfRtf  {
       editor.InsertZeile(s.ToString(), 0);
     }
 
-    public static void InsertForm_InsertForm_Gridlayout1(MyTextBox editor)
+    public static void InsertForm_Gridlayout1(MyTextBox editor)
     {
       StringBuilder s = new StringBuilder();
       s.AppendLine(Konst.C_TAB + Konst.C_TAB + "<div id=\"wrapperdialog\">");                                             // 2
@@ -646,7 +646,7 @@ namespace HtmlWpfRtf  {
       editor.InsertZeile(s.ToString(), 0);
     }
 
-    public static void InsertForm_InsertForm_Flexlayout1(MyTextBox editor)
+    public static void InsertForm_Flexlayout1(MyTextBox editor)
     {
       StringBuilder s = new StringBuilder();
       s.AppendLine(Konst.C_TAB + Konst.C_TAB + "<div class=\"flexContainer1\">");
@@ -669,7 +669,7 @@ namespace HtmlWpfRtf  {
       editor.InsertZeile(s.ToString(), 0);
     }
 
-    public static void InsertForm_InsertForm_Flexlayout2(MyTextBox editor)
+    public static void InsertForm_Flexlayout2(MyTextBox editor)
     {
       StringBuilder s = new StringBuilder();
       s.AppendLine(Konst.C_TAB + Konst.C_TAB + "<div class=\"flexContainer1\">");

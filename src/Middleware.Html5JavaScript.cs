@@ -454,7 +454,7 @@ namespace HtmlWpfRtf  {
     }  // Method
 
 
-    public static void  JavaScript_JavaScript_validation( MyTextBox  editor ) {
+    public static void  JavaScript_validation( MyTextBox  editor ) {
       StringBuilder str=new StringBuilder();
       str.AppendLine(Konst.C_TAB+Konst.C_TAB+Konst.C_TAB+"function  validation( ) {");
       str.AppendLine(Konst.C_TAB+Konst.C_TAB+Konst.C_TAB+Konst.C_TAB+"\"use strict\";");

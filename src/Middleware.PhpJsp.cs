@@ -350,7 +350,7 @@ namespace HtmlWpfRtf
 		//
 		// do not use !!!!!!!
 		//
-		public static void InserJSP_getParam(MyTextBox editor)
+		public static void InsertJSP_getParam(MyTextBox editor)
 		{
 			StringBuilder sb = new StringBuilder();
 			sb.AppendLine(Konst.C_TAB + "String str_zahl = " + "request.getParameter(" + "\"" + "key" + "\"" + ");");
@@ -359,7 +359,7 @@ namespace HtmlWpfRtf
 		//
 		// do not use !!!!!!!
 		//
-		public static void InserJSP_getParams(MyTextBox editor)
+		public static void InsertJSP_getParams(MyTextBox editor)
 		{
 			StringBuilder sb = new StringBuilder();
 			sb.AppendLine(Konst.C_TAB + "String[] dummies = request.getParameterValues(" + "\"" + "themen" + "\"" + ");");
@@ -514,7 +514,7 @@ namespace HtmlWpfRtf
 		//
 		// do not use
 		//
-		public static void InserJSP_echoStringAndVariable(MyTextBox editor)
+		public static void InsertJSP_echoStringAndVariable(MyTextBox editor)
 		{
 			StringBuilder sb = new StringBuilder();
 			sb.AppendLine(Konst.C_TAB + "int value=12;");

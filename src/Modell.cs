@@ -16,7 +16,7 @@ namespace HtmlWpfRtf {
 					var newName = Basis.changeFilenameExt(Basis.getFilename(value), "css");
 					editText = editText.Replace(htmlName, newName);
 					filename = value;
-					this.saveFile1();
+					this.saveFile();
 					((MyTextBox)tabpage.Content).EditorText = editText;
 				} else {
 					filename = value;
@@ -103,7 +103,7 @@ namespace HtmlWpfRtf {
         /// <summary>
         /// save text into the file, which is defined by 'filename'
         /// </summary>
-        public void saveFile1() {
+        public void saveFile() {
             try {
 			if ( !filename.Equals("")) {
 				if ( File.Exists(filename)) {

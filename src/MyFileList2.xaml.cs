@@ -228,7 +228,7 @@ namespace HtmlWpfRtf
         public void setFontsize(int size)
         {
             listbox.FontSize = (double) size;
-            comboBox1.FontSize = (double) size;
+            cbDrive.FontSize = (double) size;
             tPath.FontSize = (double) size;
             laufwerk.FontSize = (double) size;
         }
@@ -662,7 +662,7 @@ namespace HtmlWpfRtf
             try
             {
                 // fills comboBox with available drivenames
-                comboBox1.Items.Clear();
+                cbDrive.Items.Clear();
 
                 DriveInfo[] allDrives = DriveInfo.GetDrives();
 
@@ -675,23 +675,23 @@ namespace HtmlWpfRtf
                         case DriveType.NoRootDirectory:
                             break;
                         case DriveType.Fixed:
-                            comboBox1.Items.Add(drive.Name + " Festplatte");
+                            cbDrive.Items.Add(drive.Name + " Festplatte");
                             break;
                         case DriveType.Network:
-                            comboBox1.Items.Add(drive.Name + " Netzwerk");
+                            cbDrive.Items.Add(drive.Name + " Netzwerk");
                             break;
                         case DriveType.Ram:
-                            comboBox1.Items.Add(drive.Name + " RAM");
+                            cbDrive.Items.Add(drive.Name + " RAM");
                             break;
                         case DriveType.Removable:
-                            comboBox1.Items.Add(drive.Name + " USB");
+                            cbDrive.Items.Add(drive.Name + " USB");
                             break;
                     }
                 }
 
-                comboBox1.Items.Add("Desktop");
-                comboBox1.Items.Add("Meine Dokumente");
-                comboBox1.Items.Add("Downloads");
+                cbDrive.Items.Add("Desktop");
+                cbDrive.Items.Add("Meine Dokumente");
+                cbDrive.Items.Add("Downloads");
             }
             catch (IOException)
             {
@@ -711,9 +711,9 @@ namespace HtmlWpfRtf
         /// 
         /// Returns    --                                                   
         ///</summary>
-        private void comboBox1_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        private void cbDrive_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            string selectedDrive = (string) comboBox1.SelectedItem;
+            string selectedDrive = (string) cbDrive.SelectedItem;
             if (selectedDrive.Equals("Desktop"))
             {
                 path = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);

@@ -22,7 +22,7 @@ namespace HtmlWpfRtf {
             this.indexBlockSuchen = -1;
             this.indexInlinesSuchen = -1;
             String searchTemp = "";
-            if (SingVar.ignoreCase1) {
+            if (SingVar.ignoreCase) {
                 searchTemp = search.ToLower();
             } else {
                 searchTemp = search;
@@ -39,7 +39,7 @@ namespace HtmlWpfRtf {
                 for (int indexInlines = 0; indexInlines < para.Inlines.Count; indexInlines++) {
                     this.indexInlinesSuchen = indexInlines;
                     run = (Run)para.Inlines.ElementAt(indexInlines);
-                    if (SingVar.ignoreCase1) {
+                    if (SingVar.ignoreCase) {
                         runText = run.Text.ToLower();
                     } else {
                         runText = run.Text;
@@ -56,7 +56,7 @@ namespace HtmlWpfRtf {
                             int len = searchTemp.Length;
                             int index = runText.IndexOf(searchTemp);
 
-                            if (SingVar.ignoreCase1) {
+                            if (SingVar.ignoreCase) {
                                 builder.Clear();
                                 if (index > 0) {
                                     builder.Append(run.Text.Substring(0, index));

@@ -369,19 +369,19 @@ public partial class MyTextBox : System.Windows.Controls.UserControl, System.Win
         // FlexLayout
         if (mn == "mnInsertForm_Gridlayout1")
         {
-            Middleware.InsertForm_InsertForm_Gridlayout1(this);
+            Middleware.InsertForm_Gridlayout1(this);
             return;
         }
 
         if (mn == "mnInsertForm_Flexlayout1")
         {
-            Middleware.InsertForm_InsertForm_Flexlayout1(this);
+            Middleware.InsertForm_Flexlayout1(this);
             return;
         }
 
         if (mn == "mnInsertForm_Flexlayout2")
         {
-            Middleware.InsertForm_InsertForm_Flexlayout2(this);
+            Middleware.InsertForm_Flexlayout2(this);
             return;
         }
 
@@ -632,7 +632,7 @@ public partial class MyTextBox : System.Windows.Controls.UserControl, System.Win
 
         if (mn == "mnJavaScript_validation")
         {
-            Middleware.JavaScript_JavaScript_validation(this);
+            Middleware.JavaScript_validation(this);
             return;
         }
 
@@ -2282,7 +2282,7 @@ public partial class MyTextBox : System.Windows.Controls.UserControl, System.Win
 
         if (mn == "mnJSP_echoStringAndVariable")
         {
-            Middleware.InserJSP_echoStringAndVariable(this);
+            Middleware.InsertJSP_echoStringAndVariable(this);
             return;
         }
 
@@ -2417,13 +2417,13 @@ public partial class MyTextBox : System.Windows.Controls.UserControl, System.Win
         // get parameter form URL
         if (mn == "mnJSP_getParam")
         {
-            Middleware.InserJSP_getParam(this);
+            Middleware.InsertJSP_getParam(this);
             return;
         }
 
         if (mn == "mnJSP_getParams")
         {
-            Middleware.InserJSP_getParams(this);
+            Middleware.InsertJSP_getParams(this);
             return;
         }
 
@@ -3688,7 +3688,7 @@ public partial class MyTextBox : System.Windows.Controls.UserControl, System.Win
         // flexlayout 3 
         if (mn == "mnInsertCSS_FlexLayout_DisplayFlex")
         {
-            Middleware.InsertCSS__DisplayFlex(this);
+            Middleware.InsertCSS_FlexLayout_DisplayFlex(this);
             return;
         }
 
@@ -3742,7 +3742,7 @@ public partial class MyTextBox : System.Windows.Controls.UserControl, System.Win
 
         if (mn == "mnInsertCSS_FlexLayout_align_self")
         {
-            Middleware.InsertCSS_mnInsertCSS_FlexLayout_align_self(this);
+            Middleware.InsertCSS_FlexLayout_align_self(this);
             return;
         }
 

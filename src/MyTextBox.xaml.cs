@@ -198,10 +198,10 @@ namespace HtmlWpfRtf
          // Editor
          editor.FontSize = 12;
          editor.FontFamily = new FontFamily(SingVar.Fontfamily);
-         editor.LostFocus += new RoutedEventHandler(textBox1_LostFocus);
-         editor.GotFocus += new RoutedEventHandler(textBox1_GotFocus);
+         editor.LostFocus += new RoutedEventHandler(editor_LostFocus);
+         editor.GotFocus += new RoutedEventHandler(editor_GotFocus);
          editor.PreviewKeyUp += new KeyEventHandler(editor_PreviewKeyUp);
-         editor.TextChanged += new TextChangedEventHandler(textBox1_TextChanged);
+         editor.TextChanged += new TextChangedEventHandler(editor_TextChanged);
          // Zeilennummern
          editorRownr.FontSize = 12;
          editorRownr.FontFamily = new FontFamily(SingVar.Fontfamily);
@@ -330,7 +330,7 @@ namespace HtmlWpfRtf
       public void setLineNummer()
       {
       }
-      private void textBox1_LostFocus(object sender, RoutedEventArgs e)
+      private void editor_LostFocus(object sender, RoutedEventArgs e)
       {
          // wird bei jedem Button.Click auch ausgeführt
          if (active == this.id)
@@ -338,7 +338,7 @@ namespace HtmlWpfRtf
             active = 0;
          }
       }
-      private void textBox1_GotFocus(object sender, RoutedEventArgs e)
+      private void editor_GotFocus(object sender, RoutedEventArgs e)
       {
          active = this.id;
       }
@@ -508,7 +508,7 @@ namespace HtmlWpfRtf
 
       public void saveFile()
       {
-          modell.saveFile1();
+          modell.saveFile();
       }
 
       /// <summary>
@@ -516,7 +516,7 @@ namespace HtmlWpfRtf
       /// </summary>
       /// <param name="sender"></param>
       /// <param name="e"></param>
-      private void textBox1_TextChanged(object sender, TextChangedEventArgs e)
+      private void editor_TextChanged(object sender, TextChangedEventArgs e)
       {
          if (!createRtf)
          {
@@ -575,7 +575,7 @@ namespace HtmlWpfRtf
                 {
                   string lowerfile = modell.Filename.ToLower();
 
-                   modell.saveFile1();
+                   modell.saveFile();
                    if(lowerfile.EndsWith("html")||lowerfile.EndsWith("htm"))
                    {
                    mainParent.setFile2Browser(modell.Filename);
@@ -833,7 +833,7 @@ namespace HtmlWpfRtf
          indexBlockSuchen = -1;
          indexInlinesSuchen = -1;
          string signsearch="";
-         if (SingVar.ignoreCase1)
+         if (SingVar.ignoreCase)
          {
             signsearch = search.ToLower();
          }
@@ -860,7 +860,7 @@ namespace HtmlWpfRtf
             {
                indexInlinesSuchen = inlinesIndex;
                run = (Run) paragraph.Inlines.ElementAt(inlinesIndex);
-               if (SingVar.ignoreCase1)
+               if (SingVar.ignoreCase)
                {
                   text = run.Text.ToLower();
                }
@@ -908,7 +908,7 @@ namespace HtmlWpfRtf
             indexInlinesSuchen = 0;
          }
          string signsearch="";
-         if (SingVar.ignoreCase1)
+         if (SingVar.ignoreCase)
          {
             signsearch = SingVar.search.ToLower();
          }
@@ -936,7 +936,7 @@ namespace HtmlWpfRtf
             {
                indexInlinesSuchen = j;
                run = (Run)paragraph.Inlines.ElementAt(j);
-               if (SingVar.ignoreCase1)
+               if (SingVar.ignoreCase)
                {
                   text = run.Text.ToLower();
                }

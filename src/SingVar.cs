@@ -14,7 +14,7 @@ namespace HtmlWpfRtf
         public static String C_REG_ADR = "SOFTWARE\\SOLTANIX\\HtmlWpf";
         // Suchthema
         public static String search = "";
-        public static bool ignoreCase1 = false;
+        public static bool ignoreCase = false;
         public static bool wholeword = false;
         public static String replace = "";
         public static string C_NONAME = "noname";
@@ -22,18 +22,18 @@ namespace HtmlWpfRtf
 
 
 
-        private static string sBroswer7 = "";
-        public static string Broswer7
+        private static string sBrowser7 = "";
+        public static string Browser7
         {
-            set { sBroswer7 = value; Basis.WriteRegString(C_REG_ADR, "Broswer7", sBroswer7); }
-            get { return sBroswer7; }
+            set { sBrowser7 = value; Basis.WriteRegString(C_REG_ADR, "Broswer7", sBrowser7); }
+            get { return sBrowser7; }
         }
 
-        private static string sBroswer8 = "";
-        public static string Broswer8
+        private static string sBrowser8 = "";
+        public static string Browser8
         {
-            set { sBroswer8 = value; Basis.WriteRegString(C_REG_ADR, "Broswer8", sBroswer8); }
-            get { return sBroswer8; }
+            set { sBrowser8 = value; Basis.WriteRegString(C_REG_ADR, "Broswer8", sBrowser8); }
+            get { return sBrowser8; }
         }
 
 
@@ -500,8 +500,8 @@ namespace HtmlWpfRtf
                 fontfamily = frst;
             }
 
-             sBroswer7 = Basis.ReadRegString(C_REG_ADR, "Broswer7");
-             sBroswer8 = Basis.ReadRegString(C_REG_ADR, "Broswer8");
+             sBrowser7 = Basis.ReadRegString(C_REG_ADR, "Broswer7");
+             sBrowser8 = Basis.ReadRegString(C_REG_ADR, "Broswer8");
 
 
              deleteCacheFirefox = Basis.ReadRegInt(C_REG_ADR, "deleteCacheFirefox");

@@ -16,7 +16,7 @@ namespace HtmlWpfRtf.Common {
     public const int C_PHPPUR = 5;
     public const int C_HTML5 = 6;
     public const int C_JSPHTML = 7;
-    public const int C_JSPPUR1 = 8;
+    public const int C_JSPPUR = 8;
     public const int C_JAVASCRIPT = 9;
     private int retcode = -1;
     private int layout;
@@ -110,7 +110,7 @@ namespace HtmlWpfRtf.Common {
         retcode = C_JSPHTML;
       }
       if (rbJSPPur.IsChecked == true) {
-        retcode = C_JSPPUR1;
+        retcode = C_JSPPUR;
       }
       if (rbJs.IsChecked == true) {
         retcode = C_JAVASCRIPT;

@@ -45,8 +45,8 @@ namespace HtmlWpfRtf.Common
         {
             chkWordWrap.IsChecked = SingVar.WordWrap;
             tabControl.SelectedIndex = 0;
-            tBrowser7.Text = SingVar.Broswer7;
-            tBrowser8.Text = SingVar.Broswer8;
+            tBrowser7.Text = SingVar.Browser7;
+            tBrowser8.Text = SingVar.Browser8;
 
             rbPHP80.IsChecked = true;
             if( SingVar.Phpport.Equals( "80" ) )
@@ -347,8 +347,8 @@ namespace HtmlWpfRtf.Common
             int selectedIndex;
 
             SingVar.WordWrap = chkWordWrap.IsChecked == true;
-            SingVar.Broswer7 = tBrowser7.Text.Trim();
-            SingVar.Broswer8 = tBrowser8.Text.Trim();
+            SingVar.Browser7 = tBrowser7.Text.Trim();
+            SingVar.Browser8 = tBrowser8.Text.Trim();
 
             if( chkDeleteCacheFirefox.IsChecked == true )
                 SingVar.DeleteCacheFirefox = 1;

@@ -47,8 +47,8 @@ namespace HtmlWpfRtf.Common
             sb.AppendLine("Benutzername: " + Environment.UserName);
             sb.AppendLine("Anzahl der CPU's: " + Environment.ProcessorCount.ToString());
 
-            this.textBoxDescription1.Text = sb.ToString();
-            this.textBoxDescription1.SelectionStart = 0;
+            this.textBoxDescription.Text = sb.ToString();
+            this.textBoxDescription.SelectionStart = 0;
             return;
         }
 
@@ -58,7 +58,7 @@ namespace HtmlWpfRtf.Common
             this.Close();
         }
 
-        private void Label_MouseDown(object sender, MouseButtonEventArgs e)
+        private void LabelHomepage_MouseDown(object sender, MouseButtonEventArgs e)
         {
             System.Diagnostics.Process proc = new System.Diagnostics.Process();
 
@@ -67,7 +67,7 @@ namespace HtmlWpfRtf.Common
             proc.Start();
         }
 
-        private void Label_MouseDown_1(object sender, MouseButtonEventArgs e)
+        private void LabelEMail_MouseDown(object sender, MouseButtonEventArgs e)
         {
             System.Diagnostics.Process proc = new System.Diagnostics.Process();
 

@@ -37,7 +37,7 @@ namespace HtmlWpfRtf.Common
         {
             string sfx = tSuffix.Text.Trim();
             tXMLHttpRequest.Text = "xmlhttp" + sfx;
-            tJason.Text = "receiveJson" + sfx;
+            tJson.Text = "receiveJson" + sfx;
         }
 
         private void bnOk_Click(object sender, RoutedEventArgs e)

@@ -23,7 +23,7 @@ namespace HtmlWpfRtf
 
             foreach (var match in Regex.Matches(text, pattern, RegexOptions.IgnoreCase))
             {
-                string instring = ((System.Text.RegularExpressions.Match)match).ToString();
+                string instring = match.ToString();
                 sb.AppendLine(error);
                 sb.Append("  Error: ");
                 sb.AppendLine(instring);
@@ -37,13 +37,10 @@ namespace HtmlWpfRtf
             int left = Basis.ReadRegInt(regadr, title + "_Left");
             int width = Basis.ReadRegInt(regadr, title + "_Width");
             int height = Basis.ReadRegInt(regadr, title + "_Height");
-            double screenWidth = SystemParameters.PrimaryScreenWidth;
-            double screenHeight = SystemParameters.PrimaryScreenHeight;
             int screenLeft = (int)SystemParameters.VirtualScreenLeft;
-            double screenWidth1 = SystemParameters.VirtualScreenWidth;
-            int screenTop = (int)SystemParameters.VirtualScreenHeight;
-            // ustawiamy wielkość okna tylko jak jest na naszym zakresie ekranu
-            if (top > 0 && (top - (height >> 1)) <= screenTop &&
+            int screenHeight = (int)SystemParameters.VirtualScreenHeight;
+            // Fensterposition nur übernehmen, wenn das Fenster im Bildschirmbereich liegt
+            if (top > 0 && (top - (height >> 1)) <= screenHeight &&
                 left >= screenLeft && width > 50)
             {
                 dialog.Top = top;
@@ -123,7 +120,6 @@ namespace HtmlWpfRtf
         }
         public static string getLine(int row, string text)
         {
-            StringBuilder sb = new StringBuilder();
             string[] delimiter = new string[] { "\r\n" };
             string[] lines = text.Split(delimiter, StringSplitOptions.None);
             if (row > 0 && row <= lines.Length)
@@ -132,7 +128,6 @@ namespace HtmlWpfRtf
         }
         public static string[] getLines(string text)
         {
-            new StringBuilder();
             string[] delimiter = new string[] { "\r\n" };
             return text.Split(delimiter, StringSplitOptions.None);
         }
@@ -156,13 +151,11 @@ namespace HtmlWpfRtf
         public static int getLinenr(int rowindex, string text)
         {
 
-            StringBuilder sb = new StringBuilder();
             string[] delimiter = new string[] { "\r\n" };
             string[] lines = text.Split(delimiter, StringSplitOptions.None);
             int rowcounter = 0;
             for (int i = 0; i < lines.Length; i++)
             {
-                string row = lines[i];
                 if (rowindex < rowcounter)
                     return i;
                 rowcounter += lines[i].Length + 2;
@@ -201,34 +194,34 @@ namespace HtmlWpfRtf
         }
         public static void splitFilename(string sPathFilename, out string path, out string name, out string ext)
         {
-            string polka = sPathFilename;
-            int i = polka.LastIndexOf('\\');
+            string nameExt = sPathFilename;
+            int i = nameExt.LastIndexOf('\\');
             if (i >= 0)
             {
-                path = polka.Substring(0, i + 1);
-                polka = polka.Substring(i + 1);
+                path = nameExt.Substring(0, i + 1);
+                nameExt = nameExt.Substring(i + 1);
             }
             else
             {
                 path = "";
             }
-            i = polka.LastIndexOf('.');
+            i = nameExt.LastIndexOf('.');
             if (i >= 0)
             {
-                name = polka.Substring(0, i);
-                ext = polka.Substring(i);
+                name = nameExt.Substring(0, i);
+                ext = nameExt.Substring(i);
             }
             else
             {
-                name = polka;
+                name = nameExt;
                 ext = "";
             }
         }
         public static string getProgPath()
         {
-            string eag = System.Environment.GetCommandLineArgs()[0];
-            int i = eag.LastIndexOf(@"\");
-            string path = eag.Substring(0, i + 1);
+            string progFilename = System.Environment.GetCommandLineArgs()[0];
+            int i = progFilename.LastIndexOf(@"\");
+            string path = progFilename.Substring(0, i + 1);
             if (!path.EndsWith("\\"))
                 path += "\\";
             return path;

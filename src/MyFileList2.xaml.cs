@@ -227,10 +227,10 @@ namespace HtmlWpfRtf
         ///</summary>
         public void setFontsize(int size)
         {
-            listbox.FontSize = (double) size;
-            cbDrive.FontSize = (double) size;
-            tPath.FontSize = (double) size;
-            laufwerk.FontSize = (double) size;
+            listbox.FontSize = size;
+            cbDrive.FontSize = size;
+            tPath.FontSize = size;
+            laufwerk.FontSize = size;
         }
 
         //************************************************************

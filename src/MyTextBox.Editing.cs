@@ -53,7 +53,6 @@ namespace HtmlWpfRtf {
                     } else {
                         if (searchTemp.Length > 0 && runText.Contains(searchTemp)) {
                             count++;
-                            int len = searchTemp.Length;
                             int index = runText.IndexOf(searchTemp);
 
                             if (SingVar.ignoreCase) {
@@ -102,7 +101,6 @@ namespace HtmlWpfRtf {
                     continue;
                 }
                 indexPar = 0;
-                sb.ToString();
                 if (line.EndsWith("{")) {
                     countKlammerAuf++;
                     indexPar = -1;
@@ -130,7 +128,6 @@ namespace HtmlWpfRtf {
                     sb.AppendLine();
                     continue;
                 }
-                sb.ToString();
                 bool first = line.EndsWith("{");
                 if (line.StartsWith("}")) {
                     sb.AppendLine(line.Trim());
@@ -159,7 +156,6 @@ namespace HtmlWpfRtf {
                     sb.AppendLine();
                     continue;
                 }
-                sb.ToString();
                 bool endsbegin = line.EndsWith("{");
                 if (line.StartsWith("}")) {
                     countKlammer--;
@@ -175,7 +171,6 @@ namespace HtmlWpfRtf {
                     countKlammer++;
                 } else {
                     line = line.Replace('\t', ' ');
-                    String hh = getTabs(countKlammer) + line.Trim();
                     sb.AppendLine(getTabs(countKlammer) + line.Trim());
                 }
             }
@@ -274,7 +269,6 @@ namespace HtmlWpfRtf {
                     }
                     {
                         line = line.Replace('\t', ' ');
-                        String hh = getTabs(countKlammerAuf) + line.Trim();
                         sb.AppendLine(getTabs(countKlammerAuf) + line.Trim());
                         continue;
                     }
@@ -304,7 +298,6 @@ namespace HtmlWpfRtf {
                         }
                         continue;
                     } else {
-                        String hh = sb.ToString();
                         int i = line.IndexOf('{');
                         int j = line.IndexOf('}');
                         if (i > 0 && j > 0) {
@@ -365,7 +358,6 @@ namespace HtmlWpfRtf {
                         }
                         continue;
                     }
-                    String hh = sb.ToString();
                     bool endsbegin = line.EndsWith("{");
                     bool startsend = line.StartsWith("}");
                     if (startsend) {
@@ -387,7 +379,6 @@ namespace HtmlWpfRtf {
                     }
                     {
                         line = line.Replace('\t', ' ');
-                        String hh2 = getTabs(countKlammerAuf) + line.Trim();
                         sb.AppendLine(getTabs(countKlammerAuf) + line.Trim());
                         continue;
                     }

@@ -1,11 +1,11 @@
 namespace HtmlWpfRtf
 {
-public partial class MyTextBox : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector
+public partial class MyTextBox : System.Windows.Controls.UserControl
 {
     private void mn_Click(object sender, System.Windows.RoutedEventArgs e)
     {
         string mn;
-        mn = ((System.Windows.Controls.MenuItem)(e.Source)).Name.ToString();
+        mn = ((System.Windows.Controls.MenuItem)e.Source).Name;
         e.Handled = true;
         //##########################################
         // HTML

@@ -872,7 +872,7 @@ namespace HtmlWpfRtf
                {
                   if (text.Equals(signsearch))
                   {
-                     editor.CaretPosition =(TextPointer)run.ContentStart;
+                     editor.CaretPosition = run.ContentStart;
                      run.Background = brushBackgroundInvers;
                      selectElement = run;
                      return;
@@ -882,7 +882,7 @@ namespace HtmlWpfRtf
                {
                   if (text.Contains(signsearch))
                   {
-                     editor.CaretPosition = (TextPointer)run.ContentStart;
+                     editor.CaretPosition = run.ContentStart;
                      run.Background = brushBackgroundInvers;
                      selectElement = run;
                      return;
@@ -948,7 +948,7 @@ namespace HtmlWpfRtf
                {
                   if (text.Equals(signsearch))
                   {
-                     editor.CaretPosition = (TextPointer)run.ContentStart;
+                     editor.CaretPosition = run.ContentStart;
                      run.Background = brushBackgroundInvers;
                      selectElement = run;
                      return;
@@ -958,7 +958,7 @@ namespace HtmlWpfRtf
                {
                   if (text.Contains(signsearch))
                   {
-                     editor.CaretPosition = (TextPointer)run.ContentStart;
+                     editor.CaretPosition = run.ContentStart;
                      run.Background = brushBackgroundInvers;
                      selectElement = run;
                      return;
@@ -1030,7 +1030,6 @@ namespace HtmlWpfRtf
                      count++;
                   
                   
-                     int len = findText.Length;
                      int indexFound = text.IndexOf(findText);
 
                      if (ignoreCase)
@@ -1042,14 +1041,12 @@ namespace HtmlWpfRtf
 
                            if (indexFound > 0)
                            {
-                              string testitem = text.Substring(0, indexFound);
                               sb.Append(run.Text.Substring(0, indexFound));
                            }
 
                            if (text.Length > findText.Length + indexFound)
                            {
                               sb.Append(replace);
-                              string testitem = text.Substring(indexFound + findText.Length);
                            
                               sb.Append(run.Text.Substring(indexFound + findText.Length));
                            }

@@ -118,8 +118,8 @@ namespace HtmlWpfRtf.ColorText {
      */
     public void splitText(string text) {
       editText = text.Replace(Konst.C_TAB, " ");
-      string[] ra = { "\r\n" };
-      lines = editText.Split(ra, StringSplitOptions.None);
+      string[] delimiter = { "\r\n" };
+      lines = editText.Split(delimiter, StringSplitOptions.None);
       try {
         gesamtliste.Clear();
         bool html = false;          // Flag html=true betrifft alles zwischen < und >

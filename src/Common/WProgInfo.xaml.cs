@@ -29,14 +29,6 @@ namespace HtmlWpfRtf.Common
         /// </summary>
         private void createOSInfo()
         {
-            //--- Version 
-            Version version = Assembly.GetExecutingAssembly().GetName().Version;
-            int a1 = version.Major; ;
-            int b1 = version.Minor;
-            int c1 = version.Build;
-            int d1 = version.Revision;
-
-
             var sb = new StringBuilder();
 
             sb.AppendLine("Computername: " + Environment.MachineName);

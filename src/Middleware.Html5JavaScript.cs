@@ -11,8 +11,8 @@ namespace HtmlWpfRtf  {
 
     #region HTML5
     public static void HTML5_Canvas_GameLoop3( MyTextBox editor ) {
-      bool  function1 = Basis.readYesNo("Canvas Element with mouse-Events?", "Insert canvas");
-      bool  function2 = Basis.readYesNo("Canvas Element with key-Events?", "Insert canvas");
+      bool  withMouseEvents = Basis.readYesNo("Canvas Element with mouse-Events?", "Insert canvas");
+      bool  withKeyEvents = Basis.readYesNo("Canvas Element with key-Events?", "Insert canvas");
       StringBuilder str=new StringBuilder();
       str.AppendLine("  <div id=\"game_object\">");
       str.AppendLine("  <canvas id=\"bg_canvas\" width=\"400\" height=\"400\"></canvas>");
@@ -29,7 +29,7 @@ namespace HtmlWpfRtf  {
       str.AppendLine("    let bg_canvas;");
       str.AppendLine("    let main_canvas;");
       str.AppendLine("    let myIntervall;  ");
-      if (function1) {
+      if (withMouseEvents) {
         str.AppendLine("    let cssBorderWidth=3;  ");
         str.AppendLine("    let canvas;  // main_canvas, für die Maus-Events");
       }
@@ -54,12 +54,12 @@ namespace HtmlWpfRtf  {
       str.AppendLine("        thenTime = Date.now();");
       str.AppendLine("        gameloop();");
       str.AppendLine(  );
-      if (function1) {
+      if (withMouseEvents) {
         str.AppendLine(  );
         str.AppendLine("        canvas = main_canvas;");
         str.AppendLine("        canvas.addEventListener('mousedown', onMousedown, false );");
       }
-      if (function2) {
+      if (withKeyEvents) {
         str.AppendLine(  );
         str.AppendLine("        window.addEventListener( \"keydown\", onKeydown, false );");
         str.AppendLine("        window.addEventListener( \"keypress\", onKeypress, false );");
@@ -91,10 +91,10 @@ namespace HtmlWpfRtf  {
       str.AppendLine("      console.log('in draw');");
       str.AppendLine("    } // draw");
       str.AppendLine(  );
-      if (function2) {
+      if (withKeyEvents) {
         insert_keyevents( str ) ;
       }
-      if (function1) {
+      if (withMouseEvents) {
         insert_mouseevents( str );
       }
       str.AppendLine("  // ]]>");

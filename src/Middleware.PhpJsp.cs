@@ -640,9 +640,9 @@ namespace HtmlWpfRtf
                     sw1.Close();
                     //  unser Image soll die gleichen Proportionen haben, typischerweise die kleinere Zahl vergrößern
                     int dWidth = (int)System.Math.Round(right - left);
-                    int dHeigth = (int)System.Math.Round(bottom - top);
+                    int dHeight = (int)System.Math.Round(bottom - top);
                     ratioX = (double)dWidth / dLength;
-                    ratioY = (double)dHeigth / dBorder;
+                    ratioY = (double)dHeight / dBorder;
                     if (ratioX > ratioY) {
                         zoom = ratioX;
                     }

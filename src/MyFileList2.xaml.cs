@@ -46,13 +46,6 @@ namespace HtmlWpfRtf
             this.middleware = middleware;
             this.parent = parent;
 
-            path = SingVar.LastPath;
-
-            if (!path.EndsWith("\\"))
-            {
-                path += "\\";
-            }
-
             fsw = new FileSystemWatcher();
             fsw.EnableRaisingEvents = false;
             fsw.Changed += FSW_Changed;
@@ -156,13 +149,6 @@ namespace HtmlWpfRtf
         public void updatePath()
         {
             string oldPath = fsw.Path; // zuletzt gelesenes Verzeichnis
-            path = SingVar.LastPath;
-
-            if (!path.EndsWith("\\"))
-            {
-                path += "\\";
-            }
-
             path = SingVar.LastPath;
 
             if (!path.EndsWith("\\"))
@@ -586,7 +572,7 @@ namespace HtmlWpfRtf
 
             if (path.Length > 3)
             {
-                listbox.Items.Add(new FileObject("..", false, true));
+                listbox.Items.Add(new FileObject(Konst.C_TOP_DIR, false, true));
             }
 
             tPath.Text = path;

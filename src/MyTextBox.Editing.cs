@@ -94,8 +94,8 @@ namespace HtmlWpfRtf {
             int countKlammerZu = 0;
             int indexPar = 0;
             int countLines = lines.Count();
-            for (int indexPar2 = 0; indexPar2 < countLines; indexPar2++) {
-                line = lines[indexPar2].Replace(Konst.C_TAB, "  ").Trim();
+            for (int indexLine = 0; indexLine < countLines; indexLine++) {
+                line = lines[indexLine].Replace(Konst.C_TAB, "  ").Trim();
                 if (line.Length == 0) {
                     sb.AppendLine();
                     continue;
@@ -236,7 +236,6 @@ namespace HtmlWpfRtf {
                         }
                         continue;
                     }
-                    String h2h = sb.ToString();
                     bool endsbegin = line.EndsWith("{");
                     bool startsend = line.StartsWith("}");
                     int j = line.IndexOf('{');
@@ -648,11 +647,11 @@ namespace HtmlWpfRtf {
             //Tab-Key expandieren
             if (e.Key == Key.Tab && (Keyboard.Modifiers == ModifierKeys.None)) {
                 e.Handled = true;
-                String clipboard1 = Clipboard.GetText();
+                String oldClipboard = Clipboard.GetText();
                 Clipboard.SetDataObject(Konst.C_TAB);
                 editor.Copy();
                 editor.Paste();
-                Clipboard.SetDataObject(clipboard1);
+                Clipboard.SetDataObject(oldClipboard);
                 TextPointer tp = this.editor.CaretPosition;
                 this.FindFirstRunInTextContainer();
                 this.Modified = true;

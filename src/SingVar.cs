@@ -493,11 +493,11 @@ namespace HtmlWpfRtf
             iHeight = Basis.ReadRegInt(C_REG_ADR, "iHeight");
             bReplaceJumps = Basis.ReadRegBool(C_REG_ADR, "bReplaceJumps");
 
-            string frst = Basis.ReadRegString(C_REG_ADR, "fontfamily");
+            string regValue = Basis.ReadRegString(C_REG_ADR, "fontfamily");
 
-            if (frst.Length > 0)
+            if (regValue.Length > 0)
             {
-                fontfamily = frst;
+                fontfamily = regValue;
             }
 
              sBrowser7 = Basis.ReadRegString(C_REG_ADR, "Broswer7");
@@ -508,17 +508,17 @@ namespace HtmlWpfRtf
              deleteCacheChrome = Basis.ReadRegInt(C_REG_ADR, "deleteCacheChrome");
              deleteCacheOpera = Basis.ReadRegInt(C_REG_ADR, "deleteCacheOpera");
 
-             frst = Basis.ReadRegString(C_REG_ADR, "phpport");
-             if (frst.Length > 0)
+             regValue = Basis.ReadRegString(C_REG_ADR, "phpport");
+             if (regValue.Length > 0)
              {
-                 phpport = frst;
+                 phpport = regValue;
              }
 
-             frst = Basis.ReadRegString(C_REG_ADR, "jspport");
+             regValue = Basis.ReadRegString(C_REG_ADR, "jspport");
 
-             if (frst.Length > 0)
+             if (regValue.Length > 0)
              {
-                 jspport = frst;
+                 jspport = regValue;
              }
              lastPath = Basis.ReadRegString(C_REG_ADR, "lastPath");
 
@@ -838,7 +838,7 @@ namespace HtmlWpfRtf
         // sind verschiedene css möglich.
         public static void SaveCSS_Html_BasicXHTML(string sHTMLFilename, string sCSSFilename, int layout)
         {
-            var inhalt2 =
+            var inhalt =
             "<?xml version=\"1.0\" encoding=\"UTF-8\" ?>\r\n<!DOCTYPE html\r\n" +
             "     PUBLIC \"-//W3C//DTD XHTML 1.0 Strict//EN\"\r\n" +
             "    \"http://www.w3.org/TR/xhtml1/DTD/xhtml1-strict.dtd\">\r\n" +
@@ -858,7 +858,7 @@ namespace HtmlWpfRtf
 
             if (layout > 0)
             {
-                inhalt2 = getFlexLayoutHTML(layout, Basis.getFilename(sCSSFilename));
+                inhalt = getFlexLayoutHTML(layout, Basis.getFilename(sCSSFilename));
             }
 
 
@@ -866,7 +866,7 @@ namespace HtmlWpfRtf
             FileStream fs = new FileStream(sHTMLFilename, System.IO.FileMode.Create);
             StreamWriter sw = new StreamWriter(fs);
 
-            sw.WriteLine(inhalt2);
+            sw.WriteLine(inhalt);
             sw.Close();
             fs.Close();
 
@@ -1218,7 +1218,7 @@ namespace HtmlWpfRtf
         public static void SavePHPPUR(string filename)
         {
 
-            string content2 = "<?php\r\n" +
+            string content = "<?php\r\n" +
                  "\t$ok = true;\r\n" +
                  "\t$zahl = 0;\r\n" +
                  "\t$errortext = '';\r\n" +
@@ -1228,7 +1228,7 @@ namespace HtmlWpfRtf
 
             System.IO.FileStream fs = new System.IO.FileStream(filename, System.IO.FileMode.Create);
             System.IO.StreamWriter sw = new System.IO.StreamWriter(fs);
-            sw.WriteLine(content2);
+            sw.WriteLine(content);
             sw.Close();
             fs.Close();
 

@@ -6,6 +6,6 @@ namespace HtmlWpfRtf {
     // ----------------------------------------
     public interface ISetMainWindows {
       void setFile2Browser(string filename);
-      void editorIsModfied();
+      void editorIsModified();
     }
 }

@@ -183,10 +183,10 @@ namespace HtmlWpfRtf
             editor.InsertText("onkeydown=\"myOnKeyDown()\"");
         }  // InsertJavaScript_Event_onKeydown
 
-        public static void InsertJavaScript_Event_onKeypup(MyTextBox editor)
+        public static void InsertJavaScript_Event_onKeyup(MyTextBox editor)
         {
             editor.InsertText("onkeyup=\"myOnKeyUp()\"");
-        }  // InsertJavaScript_Event_onKeypup
+        }  // InsertJavaScript_Event_onKeyup
 
         public static void InsertJavaScript_Event_onSelect(MyTextBox editor)
         {

@@ -82,7 +82,7 @@ namespace HtmlWpfRtf
             listbox.Background = scbBackground;
         }
 
-        public void editorIsModfied()
+        public void editorIsModified()
         {
         }
 
@@ -306,7 +306,7 @@ namespace HtmlWpfRtf
             if (Keyboard.IsKeyDown(Key.Delete))
             {
                 // Löschen einer Datei oder Verzeichnisses
-                deletFile();
+                deleteFile();
                 e.Handled = true;
                 return;
             }
@@ -430,7 +430,7 @@ namespace HtmlWpfRtf
         /// 
         /// Returns    --                                                   
         ///</summary>
-        private void deletFile()
+        private void deleteFile()
         {
             if (listbox.SelectedIndex >= 0 && !((FileObject) listbox.SelectedItem).isParent)
             {

@@ -13,7 +13,7 @@ using System.Windows.Threading;
 
 namespace HtmlWpfRtf {
     /// <summary>
-    /// Constains direct access to the Editing-control and
+    /// Contains direct access to the Editing-control and
     /// should be used, in order to execute Editor-Commands.
     /// </summary>
     public partial class MyTextBox : UserControl {

@@ -524,7 +524,7 @@ public partial class MyTextBox : System.Windows.Controls.UserControl
 
         if (mn == "mnForm_Event_onKeypup")
         {
-            Middleware.InsertJavaScript_Event_onKeypup(this);
+            Middleware.InsertJavaScript_Event_onKeyup(this);
             return;
         }
 

@@ -17,7 +17,7 @@ namespace HtmlWpfRtf
 	public partial class MyTextBox : UserControl
 	{
        
-#region MyTextBox ClassUnido
+#region MyTextBox ClassUndo
         class ClassUndo
         {
             public List<Block> blockListe = new List<Block>();

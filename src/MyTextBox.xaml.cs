@@ -587,7 +587,7 @@ namespace HtmlWpfRtf
                 }
 
 
-            mainParent.editorIsModfied();
+            mainParent.editorIsModified();
 
              
          }

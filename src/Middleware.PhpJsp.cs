@@ -557,7 +557,7 @@ namespace HtmlWpfRtf
         // width and height of shw-Shape is relative to the image
         public static void InsertImageCoordsFromSHWFile(MyTextBox editor)
         {
-            int i, j, k, le, dLength, dBorder;
+            int i, j, k, le, imageWidth, imageHeight;
             double nullX = 0.0;
             double nullY = 0.0;
             double left = 0.0;   // Rand links
@@ -581,8 +581,8 @@ namespace HtmlWpfRtf
                 myimage.BeginInit();
                 myimage.UriSource = new Uri(dlg.FileName, UriKind.Absolute);
                 myimage.EndInit();
-                dLength = (int)myimage.Width;
-                dBorder = (int)myimage.Height;
+                imageWidth = (int)myimage.Width;
+                imageHeight = (int)myimage.Height;
                 dlg.Filter = "SHW-Files (*.shw)|*.shw|All files (*.*)|*.*";
                 dlg.Title = "Open coords file from ArcView";
                 dlg.DefaultExt = ".shw";
@@ -591,29 +591,29 @@ namespace HtmlWpfRtf
                 if (ret == true) {
                     string filename = dlg.FileName;
                     // 2. Lesen zur Ermittlung der Ursprungskoordinaten
-                    FileStream sw1 = new FileStream(filename, FileMode.Open);
-                    StreamReader sr1 = new StreamReader(sw1);
+                    FileStream fs = new FileStream(filename, FileMode.Open);
+                    StreamReader sr = new StreamReader(fs);
                     // 
                     //			Type(Polygon=2)  
                     //			Anzahl Koords
                     //			Koord(x,y)
                     // 
-                    le = Convert.ToInt32(sr1.ReadLine());
+                    le = Convert.ToInt32(sr.ReadLine());
                     if (le != 2 && le != 3) {
                         Basis.ErrorMsg("Die SHW-Datei hat ein falsches Format (Punktshape)", "Hinweis");
-                        sr1.Close();
-                        sw1.Close();
+                        sr.Close();
+                        fs.Close();
                         return;
                     }
                     // Anzahl Shapes
-                    le = Convert.ToInt32(sr1.ReadLine());
+                    le = Convert.ToInt32(sr.ReadLine());
                     for (i = 0; i < le; i++) {
-                        sr1.ReadLine();
+                        sr.ReadLine();
                         // Anzahl Koords
-                        k = Convert.ToInt32(sr1.ReadLine());
+                        k = Convert.ToInt32(sr.ReadLine());
                         for (j = 0; j < k; j++) {
-                            nullX = Convert.ToDouble(sr1.ReadLine(), System.Globalization.CultureInfo.InvariantCulture);
-                            nullY = Convert.ToDouble(sr1.ReadLine(), System.Globalization.CultureInfo.InvariantCulture);
+                            nullX = Convert.ToDouble(sr.ReadLine(), System.Globalization.CultureInfo.InvariantCulture);
+                            nullY = Convert.ToDouble(sr.ReadLine(), System.Globalization.CultureInfo.InvariantCulture);
                             if (i == 0 && j == 0) {
                                 left = nullX;
                                 right = nullX;
@@ -636,42 +636,42 @@ namespace HtmlWpfRtf
                             }
                         }
                     }
-                    sr1.Close();
-                    sw1.Close();
+                    sr.Close();
+                    fs.Close();
                     //  unser Image soll die gleichen Proportionen haben, typischerweise die kleinere Zahl vergrößern
                     int dWidth = (int)System.Math.Round(right - left);
                     int dHeight = (int)System.Math.Round(bottom - top);
-                    ratioX = (double)dWidth / dLength;
-                    ratioY = (double)dHeight / dBorder;
+                    ratioX = (double)dWidth / imageWidth;
+                    ratioY = (double)dHeight / imageHeight;
                     if (ratioX > ratioY) {
                         zoom = ratioX;
                     }
                     else {
                         zoom = ratioY;
                     }
-                    sw1 = new FileStream(filename, FileMode.Open);
-                    sr1 = new StreamReader(sw1);
-                    le = Convert.ToInt32(sr1.ReadLine());
+                    fs = new FileStream(filename, FileMode.Open);
+                    sr = new StreamReader(fs);
+                    le = Convert.ToInt32(sr.ReadLine());
                     if (le != 2 && le != 3) {
                         Basis.ErrorMsg("Die SHW-Datei hat ein falsches Format (Punktshape)", "Hinweis");
-                        sr1.Close();
-                        sw1.Close();
+                        sr.Close();
+                        fs.Close();
                         return;
                     }
                     // Anzahl Shapes
                     StringBuilder sb = new StringBuilder();
-                    le = Convert.ToInt32(sr1.ReadLine());
+                    le = Convert.ToInt32(sr.ReadLine());
                     for (i = 0; i < le; i++) {
                         // Shape-Name
-                        name = sr1.ReadLine();
+                        name = sr.ReadLine();
                         sb.AppendLine("    <area shape=" + "\"" + "poly" +
                                 "\"" + " alt=" + "\"" + name + "\"" + " coords=" );
                         koords = "       " + "\"";
                         n = 0;
-                        k = Convert.ToInt32(sr1.ReadLine());
+                        k = Convert.ToInt32(sr.ReadLine());
                         for (j = 0; j < k; j++) {
-                            nullX = Convert.ToDouble(sr1.ReadLine(), System.Globalization.CultureInfo.InvariantCulture);
-                            nullY = Convert.ToDouble(sr1.ReadLine(), System.Globalization.CultureInfo.InvariantCulture);
+                            nullX = Convert.ToDouble(sr.ReadLine(), System.Globalization.CultureInfo.InvariantCulture);
+                            nullY = Convert.ToDouble(sr.ReadLine(), System.Globalization.CultureInfo.InvariantCulture);
                             p = (int)(System.Math.Round((nullX - left) / zoom));
                             factorY = (nullY - top) / (bottom - top);
                             q = (int)(System.Math.Round((1.0 - factorY) * (bottom - top) / zoom));   // umkehrt sich !
@@ -691,8 +691,8 @@ namespace HtmlWpfRtf
                         koords = koords + '"' + " href=" + '"' + "gem_" + (i + 1).ToString() + ".xhtml" + '"' + " />";
                         sb.AppendLine(koords);
                     }
-                    sr1.Close();
-                    sw1.Close();
+                    sr.Close();
+                    fs.Close();
                     editor.InsertZeile(sb.ToString(), 0);
                 }
             }

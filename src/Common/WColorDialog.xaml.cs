@@ -204,121 +204,121 @@ namespace HtmlWpfRtf.Common {
 		}
 
 		private void UniformGrid_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e) {
-			Color hs = Colors.White;
-			bool bo = false;
+			Color color = Colors.White;
+			bool found = false;
 			if (e.Source == this.bnWhite) {
-				hs = Colors.White;
-				bo = true;
+				color = Colors.White;
+				found = true;
 			}
 			if (e.Source == this.bnBlack) {
-				hs = Colors.Black;
-				bo = true;
+				color = Colors.Black;
+				found = true;
 			}
 			if (e.Source == this.bnRed) {
-				hs = Colors.Red;
-				bo = true;
+				color = Colors.Red;
+				found = true;
 			}
 			if (e.Source == this.bnBlue) {
-				hs = Colors.Blue;
-				bo = true;
+				color = Colors.Blue;
+				found = true;
 			}
 			if (e.Source == this.bnGreen) {
-				hs = Colors.Green;
-				bo = true;
+				color = Colors.Green;
+				found = true;
 			}
 			if (e.Source == this.bnYellow) {
-				hs = Colors.Yellow;
-				bo = true;
+				color = Colors.Yellow;
+				found = true;
 			}
 			if (e.Source == this.bnAqua) {
-				hs = Colors.Aqua;
-				bo = true;
+				color = Colors.Aqua;
+				found = true;
 			}
 			if (e.Source == this.bnNavy) {
-				hs = Colors.Navy;
-				bo = true;
+				color = Colors.Navy;
+				found = true;
 			}
 			if (e.Source == this.bnSilver) {
-				hs = Colors.Silver;
-				bo = true;
+				color = Colors.Silver;
+				found = true;
 			}
 			if (e.Source == this.bnPink) {
-				hs = Colors.Pink;
-				bo = true;
+				color = Colors.Pink;
+				found = true;
 			}
 			if (e.Source == this.bnViolet) {
-				hs = Colors.Violet;
-				bo = true;
+				color = Colors.Violet;
+				found = true;
 			}
 			if (e.Source == this.bnOrange) {
-				hs = Colors.Orange;
-				bo = true;
+				color = Colors.Orange;
+				found = true;
 			}
 			if (e.Source == this.bnGold) {
-				hs = Colors.Gold;
-				bo = true;
+				color = Colors.Gold;
+				found = true;
 			}
 			if (e.Source == this.bnLightGray) {
-				hs = Colors.LightGray;
-				bo = true;
+				color = Colors.LightGray;
+				found = true;
 			}
 			if (e.Source == this.bnDarkGray) {
-				hs = Colors.DarkGray;
-				bo = true;
+				color = Colors.DarkGray;
+				found = true;
 			}
 			if (e.Source == this.bnLightCyan) {
-				hs = Colors.LightCyan;
-				bo = true;
+				color = Colors.LightCyan;
+				found = true;
 			}
 			if (e.Source == this.bnOlive) {
-				hs = Colors.Olive;
-				bo = true;
+				color = Colors.Olive;
+				found = true;
 			}
 			if (e.Source == this.bnDarkViolet) {
-				hs = Colors.DarkViolet;
-				bo = true;
+				color = Colors.DarkViolet;
+				found = true;
 			}
 			if (e.Source == this.bnDeepPink) {
-				hs = Colors.DeepPink;
-				bo = true;
+				color = Colors.DeepPink;
+				found = true;
 			}
 			if (e.Source == this.bnOrangeRed) {
-				hs = Colors.OrangeRed;
-				bo = true;
+				color = Colors.OrangeRed;
+				found = true;
 			}
 			if (e.Source == this.bnDarkBlue) {
-				hs = Colors.DarkBlue;
-				bo = true;
+				color = Colors.DarkBlue;
+				found = true;
 			}
 			if (e.Source == this.bnBrown) {
-				hs = Colors.Brown;
-				bo = true;
+				color = Colors.Brown;
+				found = true;
 			}
 			if (e.Source == this.bnMagenta) {
-				hs = Colors.Magenta;
-				bo = true;
+				color = Colors.Magenta;
+				found = true;
 			}
 			if (e.Source == this.bnTeal) {
-				hs = Colors.Teal;
-				bo = true;
+				color = Colors.Teal;
+				found = true;
 			}
 			if (e.Source == this.bnIndigo) {
-				hs = Colors.Indigo;
-				bo = true;
+				color = Colors.Indigo;
+				found = true;
 			}
 			if (e.Source == this.bnKhaki) {
-				hs = Colors.Khaki;
-				bo = true;
+				color = Colors.Khaki;
+				found = true;
 			}
 			if (e.Source == this.bnTransparent) {
-				hs = Colors.Transparent;
-				bo = true;
+				color = Colors.Transparent;
+				found = true;
 			}
-			if (bo) {
-				this.sliderRed.Value = hs.R;
-				this.sliderGreen.Value = hs.G;
-				this.sliderBlue.Value = hs.B;
-				this.sliderAlpha.Value = hs.A;
+			if (found) {
+				this.sliderRed.Value = color.R;
+				this.sliderGreen.Value = color.G;
+				this.sliderBlue.Value = color.B;
+				this.sliderAlpha.Value = color.A;
 				return;
 			}
 			MessageBox.Show("Wrong index from the color buttons", "Error", MessageBoxButton.OK, MessageBoxImage.Hand);
